@@ -1,0 +1,10 @@
+namespace Velnotor.Mobile.Common.Views
+{
+    public interface ICreatePasswordView : IView
+    {
+        /// <summary>
+        /// Shown after CreateAccount.
+        /// </summary>
+        void NavigateToSetPin();
+    }
+}

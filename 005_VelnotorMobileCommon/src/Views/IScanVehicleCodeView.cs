@@ -1,0 +1,10 @@
+namespace Velnotor.Mobile.Common.Views
+{
+    public interface IScanVehicleCodeView : IView
+    {
+        /// <summary>
+        /// Shown once SaveQrCode has been called.
+        /// </summary>
+        void NavigateToVerifyMileage();
+    }
+}
