@@ -12,7 +12,6 @@ using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
 using ServiceStack;
-using ServiceStack.DataAnnotations;
 
 namespace Velnotor.API.Mobile.ServiceModel
 {

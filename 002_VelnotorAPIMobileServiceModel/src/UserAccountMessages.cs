@@ -1,4 +1,5 @@
 using ServiceStack;
+using Velnotor.API.ServiceModel;
 
 namespace Velnotor.API.Mobile.ServiceModel
 {

@@ -1,6 +1,4 @@
 using System;
-using ServiceStack.DataAnnotations;
-using ServiceStack.ServiceHost;
 
 namespace Velnotor.API.ServiceModel
 {

@@ -1,0 +1,8 @@
+namespace Velnotor.API.ServiceModel.DriveAssist
+{
+    public class GeneralAssistanceInformation : CommonDtoBase<GeneralAssistanceInformation>
+    {
+        public string Name { get; set; }
+        public string TelephoneNumber { get; set; }
+    }
+}

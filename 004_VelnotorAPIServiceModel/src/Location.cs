@@ -1,0 +1,6 @@
+namespace Velnotor.API.ServiceModel
+{
+    public class Location : CommonDtoBase<Location>
+    {
+    }
+}

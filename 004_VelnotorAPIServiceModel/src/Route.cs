@@ -1,0 +1,6 @@
+namespace Velnotor.API.ServiceModel
+{
+    public class Route : CommonDtoBase<Route>
+    {
+    }
+}

@@ -1,0 +1,7 @@
+namespace Velnotor.API.ServiceModel
+{
+    public enum SupportedReport
+    {
+        ExportAccountability = 1
+    }
+}

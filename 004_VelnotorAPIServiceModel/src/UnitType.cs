@@ -1,0 +1,9 @@
+namespace Velnotor.API.ServiceModel
+{
+    /// <summary>
+    /// Unit of a VehicleData value.
+    /// </summary>
+    public enum UnitType
+    {
+    }
+}
