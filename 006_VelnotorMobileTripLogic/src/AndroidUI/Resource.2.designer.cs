@@ -5,7 +5,7 @@ namespace Velnotor.Mobile.TripLogic.AndroidUI {
 	
 	public partial class Resource {
 		
-		public class Id {
+		public partial class Id {
 			
 			public const int action0 = 2131230994;
 			
@@ -1041,7 +1041,7 @@ namespace Velnotor.Mobile.TripLogic.AndroidUI {
 			}
 		}
 		
-		public class Layout {
+		public partial class Layout {
 			
 			public const int abc_action_bar_title_item = 2131427328;
 			
@@ -1273,7 +1273,7 @@ namespace Velnotor.Mobile.TripLogic.AndroidUI {
 			}
 		}
 		
-		public class Mipmap {
+		public partial class Mipmap {
 			
 			public const int ic_launcher = 2131492864;
 			
