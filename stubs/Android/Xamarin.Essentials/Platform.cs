@@ -1,0 +1,15 @@
+// Stand-in for Xamarin.Essentials.Platform on the Android host: its served build has no
+// implementation for this platform.
+using Android.App;
+using Android.OS;
+
+namespace Xamarin.Essentials
+{
+    public static class Platform
+    {
+        /// <summary>The activity Essentials works for, as the app last set it.</summary>
+        public static Activity CurrentActivity { get; private set; }
+
+        public static void Init(Activity activity, Bundle bundle) => CurrentActivity = activity;
+    }
+}
