@@ -4,6 +4,7 @@ using Velnotor.Mobile.Common.Models;
 using Velnotor.Mobile.Common.DataAccess;
 using Velnotor.Mobile.Common.Util;
 using System.Threading;
+using WayPoint = Velnotor.Mobile.Common.Models.WayPoint;
 
 namespace Velnotor.Mobile.Common.Caches
 {
@@ -52,7 +53,7 @@ namespace Velnotor.Mobile.Common.Caches
 			{
 				if (service != null)
 				{
-					var lastKnownPosTuple = service.GetLastKnownPosition(driver.CurrentSession, fullAddress: true);
+					var lastKnownPosTuple = service.GetLastKnownPosition(driver.CurrentSession);
 					LastKnownPosition = lastKnownPosTuple == null ? null : Models.WayPoint.FromDto(lastKnownPosTuple.Item1, lastKnownPosTuple.Item2);
 					lastRefreshed = DateTime.Now;
 				}

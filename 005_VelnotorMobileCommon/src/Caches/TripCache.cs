@@ -34,7 +34,7 @@ namespace Velnotor.Mobile.Common.Caches
 			}
 
 			List<API.ServiceModel.Trip> loadedTrips = service.GetTrips(
-				before, after: null, limit: limit, session: driver.CurrentSession, hasAccess: true
+				before, after: null, limit: limit, session: driver.CurrentSession, descending: true
 			);
 			Update(loadedTrips);
 		}
@@ -94,7 +94,7 @@ namespace Velnotor.Mobile.Common.Caches
 						}
 					},
 					() => {
-						tripsBefore = service.GetTrips(before: dateStart, after: null, limit: 10, session: driver.CurrentSession, hasAccess: true);
+						tripsBefore = service.GetTrips(before: dateStart, after: null, limit: 10, session: driver.CurrentSession, descending: true);
 					}
 				});
 

@@ -4,6 +4,8 @@ using Velnotor.API.Security.Client;
 using Velnotor.API.ServiceModel;
 using Velnotor.Mobile.Common.DataAccess.SylavoAPI;
 using Velnotor.Mobile.Common.Models;
+using ApprovalLevel = Velnotor.API.ServiceModel.ApprovalLevel;
+using Driver = Velnotor.API.ServiceModel.Driver;
 
 namespace Velnotor.Mobile.Common.DataAccess
 {

@@ -7,8 +7,8 @@ using Velnotor.Mobile.Common.Caches;
 using Velnotor.Mobile.Common.DataAccess;
 using Velnotor.Mobile.Common.DataAccess.SylavoAPI;
 using Velnotor.Mobile.Common.Util;
-using GeneralAssistanceInformation = Velnotor.Mobile.Common.Models.Assistance.GeneralAssistanceInformation;
-using ThirdPartyInformation = Velnotor.Mobile.Common.Models.Assistance.ThirdPartyInformation;
+using GeneralAssistanceInformation = Velnotor.Mobile.Common.Models.GeneralAssistanceInformation;
+using ThirdPartyInformation = Velnotor.Mobile.Common.Models.ThirdPartyInformation;
 
 namespace Velnotor.Mobile.Common.Models
 {

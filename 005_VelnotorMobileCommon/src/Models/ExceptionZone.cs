@@ -1,4 +1,3 @@
-using Velnotor.Mobile.Common.DataAccess.Comparer;
 using Velnotor.Mobile.Common.Util;
 
 namespace Velnotor.Mobile.Common.Models

@@ -104,6 +104,11 @@ namespace Velnotor.Mobile.Common.Models
 	
 	public sealed class SignalValue
     {
+        /// <summary>
+        /// The range of a signal that is in order.
+        /// </summary>
+        public const int SIGNAL_GREEN = (int)WarningSignalRange.Ok;
+
         public SignalValue(WarningSignal dto)
         {
             CopyFrom(dto);

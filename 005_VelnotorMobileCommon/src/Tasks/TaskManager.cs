@@ -27,7 +27,7 @@ namespace Velnotor.Mobile.Common.Tasks
 			taskHistory.Add(Task.Factory.StartNew(action, token));
 		}
 
-		public void Wait(Action[] actions) {
+		public void Wait(params Action[] actions) {
 			List<Task> queuedTasks = new List<Task>();
 			foreach (var action in actions)
 			{

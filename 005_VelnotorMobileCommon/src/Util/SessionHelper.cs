@@ -1,8 +1,6 @@
-using Velnotor.Mobile.Common.Caching;
 using Velnotor.Mobile.Common.DataAccess;
 using Velnotor.Mobile.Common.DataAccess.SylavoAPI;
 using Velnotor.Mobile.Common.Models;
-using Velnotor.Mobile.Common.Android.DataAccess;
 
 namespace Velnotor.Mobile.Common.Util
 {

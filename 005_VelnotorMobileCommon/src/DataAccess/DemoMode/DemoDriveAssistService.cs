@@ -1,6 +1,4 @@
 using Velnotor.API.ServiceModel;
-using Velnotor.API.ServiceModel.Operations;
-using Velnotor.API.Security.Extensions;
 using System;
 using Velnotor.API.ServiceModel.DriveAssist;
 

@@ -3,6 +3,11 @@ using System.Collections.Generic;
 using Velnotor.API.ServiceModel;
 using Velnotor.Mobile.Common.DataAccess.Simulated;
 using Velnotor.Mobile.Common.Models;
+using TripType = Velnotor.Mobile.Common.Models.TripType;
+using ApprovalLevel = Velnotor.API.ServiceModel.ApprovalLevel;
+using Driver = Velnotor.API.ServiceModel.Driver;
+using WayPoint = Velnotor.API.ServiceModel.WayPoint;
+using Coordinate = Velnotor.API.ServiceModel.Coordinate;
 
 namespace Velnotor.Mobile.Common.DataAccess.DemoMode {
     public class DemoDriverService : IDriverService {

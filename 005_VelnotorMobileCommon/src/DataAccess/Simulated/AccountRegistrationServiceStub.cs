@@ -2,7 +2,6 @@ using System;
 using Velnotor.Mobile.Common.DataAccess.SylavoAPI;
 using Velnotor.API.Security.Client;
 using Velnotor.Mobile.Common.Exceptions;
-using Velnotor.API.Mobile.ServiceModel.Requests;
 
 namespace Velnotor.Mobile.Common.DataAccess.Simulated
 {

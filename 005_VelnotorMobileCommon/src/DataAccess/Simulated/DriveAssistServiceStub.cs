@@ -2,6 +2,7 @@ using System;
 using Velnotor.API.ServiceModel;
 using Velnotor.Mobile.Common.DataAccess.SylavoAPI;
 using Velnotor.Mobile.Common.Models;
+using VehicleMaintenance = Velnotor.API.ServiceModel.VehicleMaintenance;
 
 namespace Velnotor.Mobile.Common.DataAccess.Simulated
 {

@@ -6,6 +6,9 @@ using Velnotor.Mobile.Common.Exceptions;
 using System;
 using System.Linq;
 using Velnotor.Mobile.Common.Models;
+using ApprovalLevel = Velnotor.API.ServiceModel.ApprovalLevel;
+using Driver = Velnotor.API.ServiceModel.Driver;
+using WayPoint = Velnotor.API.ServiceModel.WayPoint;
 
 namespace Velnotor.Mobile.Common.DataAccess.Simulated
 {

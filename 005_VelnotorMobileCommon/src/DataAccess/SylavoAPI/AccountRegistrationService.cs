@@ -192,7 +192,7 @@ namespace Velnotor.Mobile.Common.DataAccess.SylavoAPI
             Velnotor.API.Security.Client.Token token = new Velnotor.API.Security.Client.Token();
             // The success result of TryRequestTokenCredentials is ignored, so a failed request
             // returns the token as left by the requestor.
-            requestor.TryRequestTokenCredentials(new Velnotor.API.Security.Client.Credentials(username, password, ServerSettings.PonCompanyName), out token);
+            requestor.TryRequestTokenCredentials(new Velnotor.API.Security.Client.Credentials(username, password, ServerSettings.PonCompanyName), settings.AuthScope, out token);
 
             return token;
         }

@@ -7,6 +7,10 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Net;
+using ApprovalLevel = Velnotor.API.ServiceModel.ApprovalLevel;
+using Driver = Velnotor.API.ServiceModel.Driver;
+using WayPoint = Velnotor.API.ServiceModel.WayPoint;
+using Authorization = Velnotor.API.ServiceModel.Authorization;
 
 namespace Velnotor.Mobile.Common.DataAccess.SylavoAPI
 {

@@ -9,6 +9,7 @@ using ExceptionZone = Velnotor.Mobile.Common.Models.ExceptionZone;
 using ParkingPushNotificationSetting = Velnotor.Mobile.Common.Models.ParkingPushNotificationSetting;
 using ParkingStatus = Velnotor.Mobile.Common.Models.ParkingStatus;
 using ParkingZone = Velnotor.Mobile.Common.Models.ParkingZone;
+using Coordinate = Velnotor.Mobile.Common.Models.Coordinate;
 
 namespace Velnotor.Mobile.Common.DataAccess.SylavoAPI
 {

@@ -1,5 +1,4 @@
 using System;
-using Velnotor.Mobile.Common.Language;
 
 namespace Velnotor.Mobile.Common.DataAccess.SylavoAPI
 {

@@ -2,13 +2,10 @@ using System;
 using System.Net;
 using System.Net.Security;
 using System.Security.Cryptography.X509Certificates;
-using Velnotor.API.Mobile.ServiceModel.Operations;
 using Velnotor.API.Security.Client;
 using Velnotor.Mobile.Common.Exceptions;
-using Velnotor.Mobile.Common.Language;
 using Velnotor.Mobile.Common.Util;
 using ServiceStack;
-using ServiceModelUtils.v2.API.Mobile.ServiceModel.Util;
 
 namespace Velnotor.Mobile.Common.DataAccess.SylavoAPI
 {
@@ -93,7 +90,7 @@ namespace Velnotor.Mobile.Common.DataAccess.SylavoAPI
                     Token token;
                     // A false result and a NotImplementedException are both reported as invalid
                     // credentials.
-                    if (tokenRequestor.TryRequestTokenCredentials(cred, out token))
+                    if (tokenRequestor.TryRequestTokenCredentials(cred, serverSettings.AuthScope, out token))
                     {
                         return new TokenPair(token.RefreshToken, token.AccessToken);
                     }

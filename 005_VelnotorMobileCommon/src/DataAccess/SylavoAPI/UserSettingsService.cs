@@ -12,7 +12,7 @@ namespace Velnotor.Mobile.Common.DataAccess.SylavoAPI
         }
 
         /// <summary>
-        /// Returns an empty list when there is no response. Otherwise it returns items as given,
+        /// Returns an empty list when there is no response. Otherwise it returns the Result as given,
         /// which may still be null.
         /// </summary>
         public List<UserSetting> GetUserSettings(Session session)
@@ -28,7 +28,7 @@ namespace Velnotor.Mobile.Common.DataAccess.SylavoAPI
                 {
                     return new List<UserSetting>();
                 }
-                return response.items;
+                return response.Result;
             }
             catch (WebServiceException)
             {

@@ -1,7 +1,6 @@
 using Velnotor.API.Mobile.ServiceModel;
 using Velnotor.Mobile.Common.Exceptions;
 using Velnotor.Mobile.Common.Models;
-using Velnotor.Mobile.Common.Request;
 using ServiceStack;
 using System;
 using System.Net.Http;

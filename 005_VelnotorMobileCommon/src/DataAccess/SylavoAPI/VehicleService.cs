@@ -2,6 +2,7 @@ using Velnotor.Mobile.Common.Exceptions;
 using Velnotor.API.ServiceModel;
 using System.Collections.Generic;
 using Velnotor.API.Mobile.ServiceModel;
+using ServiceStack;
 
 namespace Velnotor.Mobile.Common.DataAccess.SylavoAPI
 {

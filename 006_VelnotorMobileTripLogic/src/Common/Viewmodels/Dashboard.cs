@@ -12,6 +12,11 @@ using System.Threading;
 using System.Threading.Tasks;
 using Velnotor.Mobile.Common;
 using Vehicle = Velnotor.Mobile.Common.Models.Vehicle;
+using Driver = Velnotor.Mobile.Common.Models.Driver;
+using WayPoint = Velnotor.Mobile.Common.Models.WayPoint;
+using Coordinate = Velnotor.Mobile.Common.Models.Coordinate;
+using DrivingStyle = Velnotor.Mobile.Common.Models.DrivingStyle;
+using TripType = Velnotor.Mobile.Common.Models.TripType;
 
 namespace Velnotor.Mobile.TripLogic.Common.Viewmodels
 {
@@ -380,7 +385,7 @@ namespace Velnotor.Mobile.TripLogic.Common.Viewmodels
 
         private void GetDrivingStyleData()
         {
-            var averagedDrivingStyle = driver.GetAveragedDrivingStyle(DateTime.Today.AddDays(-7), true);
+            var averagedDrivingStyle = driver.GetAveragedDrivingStyle(DateTime.Today.AddDays(-7), true, false);
             showDrivingStyle = driver.DrivingStyleEnabled;
             if (averagedDrivingStyle != null)
             {

@@ -4,7 +4,6 @@ using Velnotor.Mobile.Common.Models;
 using Velnotor.Mobile.Common.Viewmodels;
 using System.Collections.Generic;
 using Velnotor.Mobile.Common;
-using Velnotor.Mobile.Common.Checkers;
 using Velnotor.Mobile.Common.DataAccess;
 using Velnotor.Mobile.Common.Tasks;
 using Velnotor.Mobile.Common.Util;
@@ -12,8 +11,10 @@ using Xamarin.Essentials;
 using System.Linq;
 using Velnotor.API.Mobile.ServiceModel;
 using Velnotor.API.ServiceModel;
-using Velnotor.API.ServiceModel.Commands;
 using ServiceStack;
+using Driver = Velnotor.Mobile.Common.Models.Driver;
+using Trend = Velnotor.Mobile.Common.Models.Trend;
+using Words = Velnotor.Mobile.Common.Words;
 
 namespace Velnotor.Mobile.TripLogic.Common.Viewmodels
 {

@@ -1,8 +1,6 @@
-using Velnotor.Mobile.TripLogic.Common.Checkers;
 using Velnotor.Mobile.TripLogic.Common.Viewmodels;
 using Velnotor.API.Mobile.ServiceModel;
 using Velnotor.Mobile.Common;
-using Velnotor.Mobile.Common.Checkers;
 using Velnotor.Mobile.Common.DataAccess;
 using Velnotor.Mobile.Common.Models;
 using Velnotor.Mobile.Common.Tasks;
@@ -11,6 +9,7 @@ using Velnotor.Mobile.Common.Viewmodels;
 using Velnotor.Mobile.TripLogic.Common.Views;
 using ServiceStack;
 using System;
+using Words = Velnotor.Mobile.Common.Words;
 
 namespace Velnotor.Mobile.TripLogic.Common.Viewmodels
 {

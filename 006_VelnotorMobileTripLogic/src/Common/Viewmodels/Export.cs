@@ -5,6 +5,7 @@ using Velnotor.Mobile.Common.Tasks;
 using Velnotor.Mobile.Common.Viewmodels;
 using Velnotor.Mobile.TripLogic.Common.Views;
 using Velnotor.Mobile.Common.Views;
+using Driver = Velnotor.Mobile.Common.Models.Driver;
 
 namespace Velnotor.Mobile.TripLogic.Common.Viewmodels
 {

@@ -1,13 +1,12 @@
 using Velnotor.API.Mobile.ServiceModel;
 using Velnotor.API.ServiceModel;
-using Velnotor.API.ServiceModel.Commands;
 using Velnotor.Mobile.Common;
-using Velnotor.Mobile.Common.Checkers;
 using Velnotor.Mobile.Common.DataAccess;
 using Velnotor.Mobile.Common.Models;
 using Velnotor.Mobile.Common.Tasks;
 using Velnotor.Mobile.Common.Viewmodels;
 using Velnotor.Mobile.Triplogic.Common.Views;
+using Driver = Velnotor.Mobile.Common.Models.Driver;
 
 namespace Velnotor.Mobile.Triplogic.Common.Viewmodels
 {

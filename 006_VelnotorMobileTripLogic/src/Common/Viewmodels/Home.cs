@@ -1,16 +1,14 @@
 using Velnotor.API.Mobile.ServiceModel;
-using Velnotor.API.Mobile.ServiceModel.TripGroupBy;
 using Velnotor.API.ServiceModel;
 using Velnotor.Mobile.Common;
 using Velnotor.Mobile.Common.Models;
-using Velnotor.Mobile.Common.Models.Reports;
 using Velnotor.Mobile.Common.Util;
 using Velnotor.Mobile.Common.Viewmodels;
 using Velnotor.Mobile.Common.Views;
 using Velnotor.Mobile.TripLogic.Common.Views;
 using Velnotor.Mobile.Common.DataAccess;
 using Velnotor.Mobile.Common.Tasks;
-using Velnotor.Mobile.TripLogic.Common.Checkers;
+using Driver = Velnotor.Mobile.Common.Models.Driver;
 
 namespace Velnotor.Mobile.TripLogic.Common.Viewmodels
 {

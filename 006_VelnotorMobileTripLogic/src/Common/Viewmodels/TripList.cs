@@ -10,6 +10,8 @@ using Velnotor.Mobile.TripLogic.Common.Views;
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using Driver = Velnotor.Mobile.Common.Models.Driver;
+using TripType = Velnotor.Mobile.Common.Models.TripType;
 
 namespace Velnotor.Mobile.TripLogic.Common.Viewmodels
 {

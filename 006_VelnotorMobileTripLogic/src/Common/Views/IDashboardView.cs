@@ -1,5 +1,4 @@
 using Velnotor.API.ServiceModel;
-using Velnotor.API.ServiceModel.Types;
 using Velnotor.Mobile.Common.Views;
 using Velnotor.Mobile.TripLogic.Common.Viewmodels;
 
