@@ -30,8 +30,6 @@ namespace Android.OS
 
         public string GetString(string key) => values.TryGetValue(key, out var value) ? value as string : null;
 
-        public Java.Lang.Object Get(string key) => values.TryGetValue(key, out var value) ? Java.Lang.Object.Wrap(value) : null;
-
         public ICollection<string> KeySet() => values.Keys;
     }
 

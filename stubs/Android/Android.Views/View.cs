@@ -78,14 +78,6 @@ namespace Android.Views
 
         public int ScrollY { get; private set; }
 
-        public int PaddingLeft { get; private set; }
-
-        public int PaddingTop { get; private set; }
-
-        public int PaddingRight { get; private set; }
-
-        public int PaddingBottom { get; private set; }
-
         public bool IsAttachedToWindow { get; private set; }
 
         public IBinder WindowToken => IsAttachedToWindow ? WindowTokenBinder.Instance : null;
@@ -160,10 +152,6 @@ namespace Android.Views
 
         public void SetPadding(int left, int top, int right, int bottom)
         {
-            PaddingLeft = left;
-            PaddingTop = top;
-            PaddingRight = right;
-            PaddingBottom = bottom;
         }
 
         public void Invalidate()

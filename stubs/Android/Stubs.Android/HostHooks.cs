@@ -1,7 +1,8 @@
 // Stand-in for the Android host: the hooks through which the host runtime does the host's
 // work, and the records it reads (preferences, dialogs, toasts, notifications, receivers,
 // started intents). With no runtime hooked in the defaults below apply: the main thread is the
-// caller's, nothing is inflated or started, resources are not found, permissions are denied.
+// caller's, nothing is inflated or started, resources are not found, permissions are denied;
+// the app's Resource.UpdateIdValues and its MainLauncher activity are found among the loaded types.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -96,8 +97,15 @@ namespace Stubs.Android
 
         public virtual Stream OpenAsset(string fileName) => throw new FileNotFoundException(fileName);
 
-        /// <summary>Lets the app's Resource.UpdateIdValues rewrite the library ids; false while it has not run.</summary>
-        public virtual bool UpdateIdValues() => false;
+        /// <summary>Runs the app's Resource.UpdateIdValues, which rewrites the library ids; false while there is none loaded.</summary>
+        public virtual bool UpdateIdValues()
+        {
+            var update = LoadedTypes().Where(t => t.Name == "Resource")
+                .Select(t => t.GetMethod("UpdateIdValues", BindingFlags.Public | BindingFlags.Static, Type.EmptyTypes))
+                .FirstOrDefault(m => m != null);
+            update?.Invoke(null, null);
+            return update != null;
+        }
 
         public virtual Permission CheckSelfPermission(Context context, string permission) => Permission.Denied;
 
@@ -140,14 +148,14 @@ namespace Stubs.Android
         /// <summary>PackageManager.GetLaunchIntentForPackage: the activity marked MainLauncher, started in a new task.</summary>
         public virtual Intent GetLaunchIntent(string packageName)
         {
-            var launcher = AppDomain.CurrentDomain.GetAssemblies()
-                .SelectMany(a =>
-                {
-                    try { return a.GetTypes(); }
-                    catch (ReflectionTypeLoadException e) { return e.Types.Where(t => t != null).ToArray(); }
-                })
-                .FirstOrDefault(t => typeof(Activity).IsAssignableFrom(t) && t.GetCustomAttribute<ActivityAttribute>()?.MainLauncher == true);
+            var launcher = LoadedTypes().FirstOrDefault(t => typeof(Activity).IsAssignableFrom(t) && t.GetCustomAttribute<ActivityAttribute>()?.MainLauncher == true);
             return launcher == null ? null : new Intent(Application.Context, launcher).SetFlags(ActivityFlags.NewTask);
         }
+
+        static IEnumerable<Type> LoadedTypes() => AppDomain.CurrentDomain.GetAssemblies().SelectMany(a =>
+        {
+            try { return a.GetTypes(); }
+            catch (ReflectionTypeLoadException e) { return e.Types.Where(t => t != null).ToArray(); }
+        });
     }
 }
