@@ -198,7 +198,7 @@ namespace Stubs.ApiServer
         {
             const string bearer = "Bearer ";
             if (authorization == null || !authorization.StartsWith(bearer)
-                || !accessTokens.TryGetValue(authorization.Substring(bearer.Length), out var token) || token.Expires < DateTime.UtcNow)
+                || !accessTokens.TryGetValue(authorization.Substring(bearer.Length), out var token) || token.Expires <= DateTime.UtcNow)
                 throw new ApiError(401, "Unauthorized");
             if (token.Account.AccessRevoked)
                 throw new ApiError(403, "err_app_access_revoked");
