@@ -15,7 +15,7 @@ namespace Android.App
     {
         Window window;
 
-        public Intent Intent { get; set; }
+        public Intent Intent { get; set; } = new Intent();
 
         public Window Window => window ??= new Window(this);
 

@@ -39,11 +39,16 @@ namespace Android.Support.V4.App
 
         internal FragmentManager Manager { get; }
 
-        /// <summary>Adds the fragment to the activity in the place of the view with the id; its view is a frame that takes that id.</summary>
+        /// <summary>Adds the fragment to the activity under the id; its view, a frame, goes into the activity's view with
+        /// that id if there is one (else the host's inflater puts it in the place of the layout's fragment element).</summary>
         public FragmentTransaction Add(int containerViewId, Fragment fragment)
         {
             fragment.Attach(Manager, containerViewId);
-            fragment.View = new FrameLayout(Manager.Activity) { Id = containerViewId };
+            fragment.View = new FrameLayout(Manager.Activity)
+            {
+                LayoutParameters = new ViewGroup.LayoutParams(ViewGroup.LayoutParams.MatchParent, ViewGroup.LayoutParams.MatchParent),
+            };
+            (Manager.Activity.FindViewById(containerViewId) as ViewGroup)?.AddView(fragment.View);
             return this;
         }
 

@@ -24,6 +24,7 @@ namespace Android.Views
 
         static int lastGeneratedId;
         ViewTreeObserver viewTreeObserver;
+        View focused;
         int measuredWidth, measuredHeight;
 
         public View(Context context) => Context = context;
@@ -83,16 +84,7 @@ namespace Android.Views
         public IBinder WindowToken => IsAttachedToWindow ? WindowTokenBinder.Instance : null;
 
         /// <summary>One observer for the whole tree, kept by its root.</summary>
-        public ViewTreeObserver ViewTreeObserver
-        {
-            get
-            {
-                View root = this;
-                while (root.Parent != null)
-                    root = root.Parent;
-                return root.viewTreeObserver ??= new ViewTreeObserver();
-            }
-        }
+        public ViewTreeObserver ViewTreeObserver => Root.viewTreeObserver ??= new ViewTreeObserver();
 
         public event EventHandler Click;
 
@@ -136,10 +128,38 @@ namespace Android.Views
             return Clickable;
         }
 
+        public bool IsFocused => Root.focused == this;
+
+        /// <summary>Gives this view the focus of its tree; the view that had it loses it first.</summary>
         public bool RequestFocus()
         {
+            var root = Root;
+            if (root.focused == this)
+                return true;
+            root.focused?.ClearFocus();
+            root.focused = this;
             FocusChange?.Invoke(this, new FocusChangeEventArgs(true));
             return true;
+        }
+
+        public void ClearFocus()
+        {
+            var root = Root;
+            if (root.focused != this)
+                return;
+            root.focused = null;
+            FocusChange?.Invoke(this, new FocusChangeEventArgs(false));
+        }
+
+        View Root
+        {
+            get
+            {
+                View root = this;
+                while (root.Parent != null)
+                    root = root.Parent;
+                return root;
+            }
         }
 
         public void SetBackgroundColor(Color color)
