@@ -14,7 +14,6 @@ using Android.Views.InputMethods;
 using Android.Widget;
 
 using Velnotor.Mobile.Common.Android.Views;
-using Velnotor.Mobile.Common.Caching;
 using Velnotor.Mobile.Common.DataAccess;
 using Velnotor.Mobile.Common.DataAccess.SylavoAPI;
 using Velnotor.Mobile.Common.Exceptions;

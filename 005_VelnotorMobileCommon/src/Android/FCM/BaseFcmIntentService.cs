@@ -1,6 +1,5 @@
 using Android.App;
 using Android.Util;
-using Velnotor.Mobile.Common.Caching;
 using Velnotor.Mobile.Common.DataAccess;
 using Velnotor.Mobile.Common.DataAccess.SylavoAPI;
 using Velnotor.Mobile.Common.Android.DataAccess;

@@ -1,6 +1,5 @@
 using Android.App;
 using Android.Content;
-using Velnotor.Mobile.Common.Serialization;
 using System;
 
 namespace Velnotor.Mobile.Common.Android.Views
