@@ -135,8 +135,8 @@ namespace Velnotor.Mobile.Common.Models
 
         private void CopyFrom(API.ServiceModel.FuelRemainder dto)
         {
-            FuelLeft = dto.FuelLeft;
-            MileageLeft = dto.MileageLeft;
+            FuelLeft = dto?.FuelLeft;
+            MileageLeft = dto?.MileageLeft;
         }
 
     }

@@ -2,7 +2,12 @@ using System;
 using System.Linq;
 using Velnotor.API.ServiceModel;
 using Velnotor.Mobile.Common.DataAccess.SylavoAPI;
+using Velnotor.Mobile.Common.DataAccess;
 using Velnotor.Mobile.Common.Exceptions;
+using Velnotor.Mobile.Common.Tasks;
+using Velnotor.Mobile.TripLogic.Common.Viewmodels;
+using Velnotor.Mobile.TripLogic.Common.Views;
+using Velnotor.Tests.Mobile;
 using Xunit;
 
 namespace Velnotor.Tests.Server
@@ -53,20 +58,23 @@ namespace Velnotor.Tests.Server
         }
 
         [Fact]
-        public void TheDashboardSummariesCountThisMonthsTripsInTotalAndPerTripType()
+        public void TheDashboardShowsThisMonthsTripsOfAllTypesAndTheCarsDefects()
         {
-            AddTrip(1, now.AddMinutes(-2), 1);
-            AddTrip(2, now.AddMinutes(-1), 3);
-            AddTrip(3, now.AddYears(-2), 3);
+            AddTrip(1, now.AddMinutes(-3), 1);
+            AddTrip(2, now.AddMinutes(-2), 3);
+            AddTrip(3, now.AddMinutes(-1), 3);
+            AddTrip(4, now.AddYears(-2), 3);
+            Car.Signals.Add(new WarningSignal { Id = 5, Range = 2 });
             var driver = SignIn();
+            var (view, probe) = ViewProbe<IDashboardView>.Create();
+            var tasks = new TaskManager();
 
-            var totals = driver.TripService.GetSummary(driver.CurrentSession, noPwz: true);
-            var perType = driver.TripService.GetSummary(driver.CurrentSession, false);
+            new Dashboard(driver, view, Store, ViewProbe<ILocationService>.Create().View, new PushService(Settings, new MemoryDataStore()), 10000, false, tasks).Refresh(false);
+            tasks.WaitAll();
 
-            var month = totals.Single(s => s.TimeRange == TimeRange.CurrentMonth);
-            Assert.Equal((2u, 80m, 3600u, 20m), (month.NumberOfTrips, month.Distance, month.Duration, month.AverageFuelConsumption));
-            Assert.Equal(3u, totals.Single(s => s.TimeRange == TimeRange.All).NumberOfTrips);
-            Assert.Equal(40m, perType.Single(s => s.TimeRange == TimeRange.CurrentMonth && s.TripTypeId == 3).Distance);
+            Assert.Equal("SetTripCount(3)", probe.Calls.Last(c => c.StartsWith("SetTripCount")));
+            Assert.Equal("SetNumberOfDefects(1)", probe.Calls.Last(c => c.StartsWith("SetNumberOfDefects")));
+            Assert.DoesNotContain(probe.Calls, c => c.StartsWith("Notify"));
         }
 
         [Fact]

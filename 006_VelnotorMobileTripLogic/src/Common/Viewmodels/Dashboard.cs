@@ -362,7 +362,7 @@ namespace Velnotor.Mobile.TripLogic.Common.Viewmodels
 
         private void GetTripData()
         {
-            var times = driver.TripService.GetSummary(driver.CurrentSession);
+            var times = driver.TripService.GetSummary(driver.CurrentSession, true);
             var types = driver.TripService.GetSummary(driver.CurrentSession, false);
             var overall = times.FirstOrDefault(s => s.TimeRange == TripLogicServiceTimeRange.TOTAL);
             var business = types.FirstOrDefault(s => s.TimeRange == TripLogicServiceTimeRange.TOTAL && s.TripTypeId == TripType.BUSINESS);
