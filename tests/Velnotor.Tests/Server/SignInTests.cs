@@ -91,6 +91,7 @@ namespace Velnotor.Tests.Server
             Assert.True(driver.SendCredentials("joe@acme.test", "acme", false));
 
             Assert.Equal(1, Joe.PasswordResets);
+            Assert.Throws<CredentialsInvalidException>(() => driver.SendCredentials("joe@acme.test", "other", false));
         }
     }
 }

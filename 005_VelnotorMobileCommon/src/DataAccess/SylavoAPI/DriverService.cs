@@ -346,6 +346,10 @@ namespace Velnotor.Mobile.Common.DataAccess.SylavoAPI
 
                 throw new ServerConnectionException("Could not connect to server", we);
             }
+            catch (WebServiceException e) when (e.StatusCode == 400)
+            {
+                throw new CredentialsInvalidException("E-mail address or company name invalid", e);
+            }
         }
 
         public void ChangePassword(Session session, string oldPassword, string newPassword, bool retry = true)
