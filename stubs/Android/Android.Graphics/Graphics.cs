@@ -169,6 +169,10 @@ namespace Android.Graphics
         {
         }
 
+        public void DrawLine(float startX, float startY, float stopX, float stopY, Paint paint)
+        {
+        }
+
         public void DrawText(string text, float x, float y, Paint paint)
         {
         }
