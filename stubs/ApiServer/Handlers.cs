@@ -108,14 +108,12 @@ namespace Stubs.ApiServer
             return DateTimeOffset.UtcNow.ToString("o");
         }
 
-        /// <summary>The driver changes only their own profile fields; a stale copy gets 409.</summary>
+        /// <summary>The driver changes only their own profile fields.</summary>
         private object UpdateDriver(Account a, DriverUpdateRequest r)
         {
             var driver = a.Driver;
             if (r.Id != driver.Id)
                 throw new ApiError(404, "NotFound");
-            if (r.LastModified != driver.LastModified)
-                throw new ApiError(409, "Conflict");
             if (TripTypes.All(t => t.Id != r.DefaulTripTypeId))
                 throw new ApiError(400, "InvalidTripType");
             driver.FirstName = r.FirstName;
@@ -131,10 +129,7 @@ namespace Stubs.ApiServer
             return driver;
         }
 
-        /// <summary>
-        /// Needs the old password (else 403) and a new one (else 400). The account's other refresh
-        /// tokens stop working; the one that the request carries keeps this device signed in.
-        /// </summary>
+        /// <summary>Needs the old password (else 403) and a new one (else 400).</summary>
         private object ChangePassword(Account a, ChangePasswordRequest r)
         {
             if (r.OldPassword != a.Password)
@@ -142,8 +137,6 @@ namespace Stubs.ApiServer
             if (string.IsNullOrWhiteSpace(r.NewPassword))
                 throw new ApiError(400, "PasswordNotAcceptable");
             a.Password = r.NewPassword;
-            foreach (var token in refreshTokens.Where(t => t.Value == a && t.Key != r.RefreshToken).Select(t => t.Key).ToList())
-                refreshTokens.Remove(token);
             return null;
         }
 

@@ -1,9 +1,14 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using Velnotor.API.Mobile.ServiceModel;
 using Velnotor.API.ServiceModel;
 using Velnotor.Mobile.Common.DataAccess.SylavoAPI;
 using Velnotor.Mobile.Common.Models;
+using Velnotor.Mobile.Common.Tasks;
+using Velnotor.Mobile.TripLogic.Common.Viewmodels;
+using Velnotor.Mobile.TripLogic.Common.Views;
+using Velnotor.Tests.Mobile;
 using Xunit;
 using Coordinate = Velnotor.API.ServiceModel.Coordinate;
 using WayPoint = Velnotor.API.ServiceModel.WayPoint;
@@ -23,14 +28,20 @@ namespace Velnotor.Tests.Server
             Car.MeasuredData.Add(new VehicleData { SignalId = (int)SgnKnownSignals.ParkingBrake, ValueDecimal = 1 });
             Car.Support = new SupportInfo { Name = "Acme lease", PhoneNumber = "010 1234567" };
             var driver = SignIn();
+            var myCar = ViewProbe<IMyCarView>.Create();
+            var systems = ViewProbe<ISystemsView>.Create();
+            var tasks = new TaskManager();
 
-            var car = driver.GetDefaultVehicle(true);
-            Assert.Equal(450m, driver.GetFuelRemainder(car.Id).MileageLeft);
-            Assert.True(driver.GetLatestMeasurementData(car.Id).HandbrakeOn());
-            Assert.Equal("Garage West", driver.GetMaintenanceInfo(car.Id).MntncLocName);
-            Assert.Equal(2, driver.GetSignalValues(car.Id).Single().SignalRange);
-            Assert.Equal("Oil pressure", driver.GetSignalDefinitions(car.Id).Single().Name);
-            Assert.Equal("010 1234567", driver.VehicleService.GetSupportInfo(driver.CurrentSession, car.Id).PhoneNumber);
+            new MyCar(driver, myCar.View, tasks);
+            new Systems(driver, systems.View, tasks);
+            tasks.WaitAll();
+
+            Assert.Equal("SetBrakeLockSystemStatus(True, True, False, False, 2)", myCar.Probe.Calls.Last(c => c.StartsWith("SetBrakeLock")));
+            Assert.StartsWith("SetDrivingRange(True, ", myCar.Probe.Calls.Last(c => c.StartsWith("SetDrivingRange")));
+            var signal = ((List<Tuple<SignalDefinition, SignalValue>>)systems.Probe.Properties["SignalData"]).Single();
+            Assert.Equal(("Oil pressure", 2), (signal.Item1.Name, signal.Item2.SignalRange));
+            Assert.DoesNotContain(myCar.Probe.Calls.Concat(systems.Probe.Calls), c => c.StartsWith("Notify"));
+            Assert.Equal("010 1234567", driver.VehicleService.GetSupportInfo(driver.CurrentSession, 42).PhoneNumber);
         }
 
         [Fact]
