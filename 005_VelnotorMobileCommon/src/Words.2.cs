@@ -188,6 +188,10 @@ namespace Velnotor.Mobile.Common {
 			get { return _ConfirmAccessCode[CurrentLang]; }
 		}
 
+		public static string ConfirmCancel {
+			get { return _ConfirmCancel[CurrentLang]; }
+		}
+
 		public static string ConfirmNewAccessCode {
 			get { return _ConfirmNewAccessCode[CurrentLang]; }
 		}
@@ -234,6 +238,10 @@ namespace Velnotor.Mobile.Common {
 
 		public static string Days {
 			get { return _Days[CurrentLang]; }
+		}
+
+		public static string DefaultTripType {
+			get { return _DefaultTripType[CurrentLang]; }
 		}
 
 		public static string Delete {
@@ -955,6 +963,10 @@ namespace Velnotor.Mobile.Common {
 
 		public static string Personal {
 			get { return _Personal[CurrentLang]; }
+		}
+
+		public static string PhoneNumberX {
+			get { return _PhoneNumberX[CurrentLang]; }
 		}
 
 		public static string PrivacyAndConditions {

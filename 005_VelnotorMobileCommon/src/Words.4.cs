@@ -563,6 +563,7 @@ namespace Velnotor.Mobile.Common
         static readonly string[] _Company = { "Bedrijf", "Company", "Unternehmen", "Société", "Compañía", "Company" };
         static readonly string[] _Confirm = { "Bevestig", "Confirm", "Bestätigen", "Confirmer", "Confirmar", "Confirm" };
         static readonly string[] _ConfirmAccessCode = { "Toegangscode bevestigen:", "Confirm access code:", "Zugangscode bestätigen:", "Confirmer le code d'accès\u00A0:", "Confirmar código de acceso:", "Confirm access code:" };
+        static readonly string[] _ConfirmCancel = { "Weet u zeker dat u wilt annuleren? Uw wijzigingen gaan verloren.", "Are you sure you want to cancel? Your changes will be lost.", "Möchten Sie wirklich abbrechen? Ihre Änderungen gehen verloren.", "Voulez-vous vraiment annuler\u00A0? Vos modifications seront perdues.", "¿Seguro que desea cancelar? Se perderán sus cambios.", "Czy na pewno chcesz anulować? Zmiany zostaną utracone." };
         static readonly string[] _ConfirmNewAccessCode = { "Nieuwe toegangscode bevestigen:", "Confirm new access code:", "Neuen Zugangscode bestätigen:", "Confirmer le nouveau code d'accès\u00A0:", "Confirmar nuevo código de acceso:", "Confirm new access code:" };
         /// <summary>
         /// Names a file per language rather than display text. The Polish slot points at the
@@ -581,6 +582,7 @@ namespace Velnotor.Mobile.Common
         static readonly string[] _DateTo = { "Tot", "To", "Bis", "Au", "Hasta", "To" };
         static readonly string[] _Day = { "Dag", "Day", "Tag", "Jour", "Día", "Dzień" };
         static readonly string[] _Days = { "Dagen", "Days", "Tage", "Jours", "Días", "Dni" };
+        static readonly string[] _DefaultTripType = { "Standaard rittype", "Default trip type", "Standard-Fahrtenmodus", "Type de trajet par défaut", "Tipo de viaje por defecto", "Domyślny typ podróży" };
         static readonly string[] _Delete = { "Verwijder", "Delete", "Löschen", "Supprimer", "Eliminar", "Delete" };
         static readonly string[] _DeleteAllTripData = { "Verwijder alle ritgegevens", "Delete all trip data", "Alle Fahrdaten löschen", "Supprimer toutes les données du trajet", "Eliminar todos los datos del viaje", "Delete all trip data" };
         /// <summary>
@@ -822,6 +824,7 @@ namespace Velnotor.Mobile.Common
         static readonly string[] _Past7Days = { "Afgelopen 7 dagen", "Past 7 days", "Letzten 7 Tage", "7\u00A0derniers jours", "Últimos 7 días", "Past 7 days" };
         static readonly string[] _PerMinute = { "/min", "/min", "/min", "/min", "/min", "/min" };
         static readonly string[] _Personal = { "Persoonlijk", "Personal", "Persönlich", "Personnel", "Personal", "Personal" };
+        static readonly string[] _PhoneNumberX = { "Telefoonnummer: {0}", "Phone number: {0}", "Telefonnummer: {0}", "Numéro de téléphone\u00A0: {0}", "Número de teléfono: {0}", "Numer telefonu: {0}" };
         static readonly string[] _PrivacyAndConditions = { "Privacy & Voorwaarden", "Privacy & Conditions", "-", "-", "Privacidad y Condiciones", "Privacy & Conditions" };
         static readonly string[] _PrivacyStatement = { "Privacy Statement", "Privacy statement", "Datenschutzerklärung", "Respect de la vie privée", "Política de privacidad", "Privacy statement" };
         static readonly string[] _PrivacyStatementFile = { "nl_privacy_statement.html", "en_privacy_statement.html", "de_privacy_statement.html", "fr_privacy_statement.html", "es_privacy_statement.html", "en_privacy_statement.html" };

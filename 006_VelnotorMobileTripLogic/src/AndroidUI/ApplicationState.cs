@@ -15,7 +15,7 @@ namespace Velnotor.Mobile.TripLogic.AndroidUI
 				{
 					// Settings are read only when the driver is created, so later changes to
 					// ServerSettings.CurrentSettings apply only after Reset.
-					currentDriver = new Driver(new Common.DataAccess.SylavoAPI.DriverService(ServerSettings.CurrentSettings), 1);
+					currentDriver = new Driver(new DriverService(ServerSettings.CurrentSettings), 1);
 				}
 
 				return currentDriver;

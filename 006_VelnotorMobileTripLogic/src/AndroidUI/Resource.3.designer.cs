@@ -163,6 +163,56 @@ namespace Velnotor.Mobile.TripLogic.AndroidUI {
 			
 			public const int unlock_status = 2131165697;
 			
+			public const int ic_menu_dashboard = 2131165698;
+			
+			public const int ic_menu_drivingstyle = 2131165699;
+			
+			public const int ic_menu_export = 2131165700;
+			
+			public const int ic_menu_location = 2131165701;
+			
+			public const int ic_menu_mycar = 2131165702;
+			
+			public const int ic_menu_trips = 2131165703;
+			
+			public const int ic_notification = 2131165704;
+			
+			public const int signal_icon_abs = 2131165705;
+			
+			public const int signal_icon_adblue = 2131165706;
+			
+			public const int signal_icon_airbag = 2131165707;
+			
+			public const int signal_icon_battery = 2131165708;
+			
+			public const int signal_icon_epc = 2131165709;
+			
+			public const int signal_icon_esp = 2131165710;
+			
+			public const int signal_icon_koeling = 2131165711;
+			
+			public const int signal_icon_lampen = 2131165712;
+			
+			public const int signal_icon_motoroliedruk = 2131165713;
+			
+			public const int signal_icon_motorolieniveau = 2131165714;
+			
+			public const int signal_icon_remblokslijtage = 2131165715;
+			
+			public const int signal_icon_remsysteem = 2131165716;
+			
+			public const int signal_icon_remsysteem_abs = 2131165717;
+			
+			public const int signal_icon_roetfilter = 2131165718;
+			
+			public const int signal_icon_tirepressure = 2131165719;
+			
+			public const int signal_icon_transparent = 2131165720;
+			
+			public const int signal_icon_uitlaatgasstoring = 2131165721;
+			
+			public const int signal_icon_voorgloeien = 2131165722;
+			
 			static Drawable() {
 				Android.Runtime.ResourceIdManager.UpdateIdValues();
 			}

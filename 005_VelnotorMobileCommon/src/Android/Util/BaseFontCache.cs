@@ -11,6 +11,12 @@ namespace Velnotor.Mobile.Common.Android.Util
 		/// </summary>
 		public abstract class BaseFontCache
 		{
+			/// <summary>
+			/// Cache keys of the two fonts that every skin provides.
+			/// </summary>
+			public const string MAIN = "main";
+			public const string BOLD = "bold";
+
 			protected BaseFontCache()
 			{
 						

@@ -38,6 +38,21 @@ namespace Velnotor.Mobile.Common.Android.Views
             AddView(button);
         }
 
+        /// <summary>
+        /// Newer trips load from a row above the list, which keeps a 1dp strip under its button to
+        /// set it off from the first trip; the row for older trips ends the list and needs none.
+        /// </summary>
+        public LoadMoreView(Context c, string title, Color backgroundColor, LoadDirection direction)
+            : this(c, title, backgroundColor, direction == LoadDirection.Newer ? Pixel.FromDp(1) : 0)
+        {
+        }
+
+        public enum LoadDirection
+        {
+            Newer,
+            Older
+        }
+
         public LoadMoreView(Context c) : base(c)
         {
         }

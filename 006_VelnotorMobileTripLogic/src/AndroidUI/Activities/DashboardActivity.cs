@@ -5,6 +5,7 @@ using Android.Net;
 using Android.OS;
 using Android.Runtime;
 using Android.Util;
+using Android.Views;
 using Android.Widget;
 using ServiceStack;
 using System;
@@ -25,6 +26,7 @@ using Velnotor.Mobile.TripLogic.Common.Util;
 using Velnotor.Mobile.TripLogic.Common.Viewmodels;
 using Velnotor.Mobile.TripLogic.Common.Views;
 using Xamarin.Essentials;
+using Words = Velnotor.Mobile.Common.Words;
 
 namespace Velnotor.Mobile.TripLogic.AndroidUI.Activities
 {
@@ -129,7 +131,7 @@ namespace Velnotor.Mobile.TripLogic.AndroidUI.Activities
                 // Any changing state shows the same "changing" text; only CHANGING_SLOW
                 // additionally shows the warning.
                 lblStealthModeDescription.Text = changeState switch {
-                    StealthModeChangeState.NOT_CHANGING => value
+                    StealthModeChangeState.NO_CHANGE => value
                         ? Words.StealthModeDescriptionEnabled
                         : Words.StealthModeDescriptionDisabled,
                     _ => Words.StealthModeDescriptionChanging
@@ -142,7 +144,7 @@ namespace Velnotor.Mobile.TripLogic.AndroidUI.Activities
                     cbStealthMode.Checked = value;
                 });
 
-                if (changeState == StealthModeChangeState.NOT_CHANGING) {
+                if (changeState == StealthModeChangeState.NO_CHANGE) {
                     imvStealthModeEye.SetImageResource(value ? Resource.Drawable.ic_crypted_light : Resource.Drawable.ic_crypted_light_strikethrough);
                     cbStealthMode.Visibility = ViewStates.Visible;
                     pbStealthMode.SetHidden(true);
@@ -353,7 +355,7 @@ namespace Velnotor.Mobile.TripLogic.AndroidUI.Activities
         {
             // Client type and user agent are set before base.OnCreate so any request started from
             // there already carries them.
-            ServerSettings.AppClientType = ServerSettings.ClientType.App;
+            ServerSettings.AppClientType = ServerSettings.ClientType.TripLogic;
             ServerSettings.UserAgent = $"Android{VersionInfo.OSVersion} ({VersionInfo.DeviceDescription}),app{VersionInfo.AppVersion},{SkinConstants.UserAgentAppIdentifier}";
             base.OnCreate(bundle);
 

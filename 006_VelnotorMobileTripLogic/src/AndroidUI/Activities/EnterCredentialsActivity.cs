@@ -15,6 +15,7 @@ using ServiceStack;
 using Android.Content;
 using Velnotor.Mobile.TripLogic.Common.Util;
 using Type = System.Type;
+using Words = Velnotor.Mobile.Common.Words;
 
 namespace Velnotor.Mobile.TripLogic.AndroidUI.Activities
 {
@@ -160,9 +161,9 @@ namespace Velnotor.Mobile.TripLogic.AndroidUI.Activities
             // The selected item is cast to string, but the adapter holds enum values.
             environmentSpinner.ItemSelected += (s, e) => viewmodel.ChangeServerEnvironment((string) environmentSpinner.SelectedItem);
 
-            // The environment is set to Tii directly and the spinner is hidden, so users never
+            // The environment is set to Prod directly and the spinner is hidden, so users never
             // choose it. SetSelection works by position in the enum's value order.
-            viewmodel.ChangeServerEnvironment(ServerSettings.Environment.Tii.ToString());
+            viewmodel.ChangeServerEnvironment(ServerSettings.Environment.Prod.ToString());
             environmentSpinner.Visibility = Android.Views.ViewStates.Gone;
             environmentSpinner.SetSelection(2);
         }
@@ -193,7 +194,7 @@ namespace Velnotor.Mobile.TripLogic.AndroidUI.Activities
         private void BtnDemoClicked()
         {
             viewmodel.DemoModeFullCanSignalSet = SkinConstants.DemoModeFullCanSignalSet;
-            viewmodel.Login(null, null, null, false, isDemo: true);
+            viewmodel.Login(null, null, null, false, false, demoMode: true);
         }
     }
 }

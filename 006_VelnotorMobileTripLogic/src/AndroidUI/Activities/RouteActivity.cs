@@ -65,7 +65,7 @@ namespace Velnotor.Mobile.TripLogic.AndroidUI.Activities
 			var colors = System.Linq.Enumerable.ToList(System.Linq.Enumerable.Select(speeding, s => Resources.GetColor(s ? Resource.Color.red : 2131034128)));
 			for (var i = 0; i < routes.Count; i++)
 			{
-				mapFragment.DrawRoute(routes[i], colors[i]);
+				mapFragment.DrawRoute(routes[i], colors[i], 5, 2131165561);
 			}
 		}
 

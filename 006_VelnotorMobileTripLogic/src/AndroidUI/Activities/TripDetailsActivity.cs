@@ -11,15 +11,12 @@ using Android.Gms.Maps;
 using Velnotor.Mobile.Common;
 using Velnotor.Mobile.Common.Models;
 using Velnotor.Mobile.Common.Util;
-using Velnotor.Mobile.Common.Android.Controls;
 using Velnotor.Mobile.Common.Android.Views;
 using Velnotor.Mobile.Common.Android.Util;
-using Velnotor.Mobile.Common.Extensions;
 using Velnotor.Mobile.TripLogic.Common.Views;
 using Velnotor.Mobile.TripLogic.AndroidUI.Skin;
 using Velnotor.Mobile.TripLogic.Common.Util;
 using Velnotor.Mobile.TripLogic.Common.Viewmodels;
-using Velnotor.Mobile.TripLogic.AndroidUI.Extensions;
 using Velnotor.Mobile.TripLogic.AndroidUI.Views;
 using Velnotor.Mobile.TripLogic.AndroidUI.Fragments;
 

@@ -8,7 +8,6 @@ using Android.Util;
 using Android.Views;
 using Android.Widget;
 using Velnotor.Mobile.Common.Android.Util;
-using Velnotor.Mobile.TripLogic.AndroidUI.Common;
 using Velnotor.Mobile.TripLogic.AndroidUI.Skin;
 
 namespace Velnotor.Mobile.TripLogic.AndroidUI.Views

@@ -8,7 +8,7 @@ using Velnotor.Mobile.Common.Viewmodels;
 using Velnotor.Mobile.Triplogic.Common.Views;
 using Driver = Velnotor.Mobile.Common.Models.Driver;
 
-namespace Velnotor.Mobile.Triplogic.Common.Viewmodels
+namespace Velnotor.Mobile.TripLogic.Common.Viewmodels
 {
     /// <summary>
     /// View model for the support screen; it fetches support information for the default vehicle

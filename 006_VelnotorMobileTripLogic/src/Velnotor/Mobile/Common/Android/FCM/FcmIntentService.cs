@@ -6,7 +6,6 @@ using System;
 using Android.Util;
 using Velnotor.Mobile.TripLogic.AndroidUI.Activities;
 using Velnotor.Mobile.TripLogic.AndroidUI.Skin;
-using ServiceStack.Logging;
 using Android.Support.V4.App;
 using Velnotor.API.ServiceModel;
 using Velnotor.Mobile.Common.Android.Util;
