@@ -99,9 +99,14 @@ namespace Android.App
 
     public class Application : Context
     {
-        static readonly Application application = new Application();
+        /// <summary>The app's Application class, which the host creates at start when the manifest names one.</summary>
+        internal static Application Instance = new Application();
 
-        public static Context Context => application;
+        public static Context Context => Instance;
+
+        public virtual void OnCreate()
+        {
+        }
     }
 
     [AttributeUsage(AttributeTargets.Class)]

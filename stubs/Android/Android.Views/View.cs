@@ -383,6 +383,9 @@ namespace Android.Views
 
         protected virtual LayoutParams GenerateDefaultLayoutParams() => new LayoutParams(LayoutParams.WrapContent, LayoutParams.WrapContent);
 
+        /// <summary>The parameters the host's inflater fills in from a child's layout attributes.</summary>
+        internal LayoutParams LayoutParamsForChild() => GenerateDefaultLayoutParams();
+
         internal override View FindViewTraversal(int id)
         {
             if (Id == id)

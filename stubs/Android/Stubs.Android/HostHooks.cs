@@ -28,6 +28,9 @@ namespace Stubs.Android
         /// <summary>SharedPreferences: values by key, by file name.</summary>
         public readonly Dictionary<string, Dictionary<string, string>> Preferences = new Dictionary<string, Dictionary<string, string>>();
 
+        /// <summary>Xamarin.Essentials.SecureStorage: values by key.</summary>
+        public readonly Dictionary<string, string> SecureValues = new Dictionary<string, string>();
+
         /// <summary>The dialogs showing now, oldest first.</summary>
         public readonly List<Dialog> Dialogs = new List<Dialog>();
 

@@ -1,5 +1,5 @@
 // Stand-in for Xamarin.Essentials.SecureStorage on the Android host: its served build has no
-// implementation for this platform. Values are kept for the life of the process.
+// implementation for this platform. Values are kept by the host, as its preferences are.
 using System.Collections.Generic;
 using System.Threading.Tasks;
 
@@ -7,7 +7,7 @@ namespace Xamarin.Essentials
 {
     public static class SecureStorage
     {
-        static readonly Dictionary<string, string> values = new Dictionary<string, string>();
+        static Dictionary<string, string> values => Stubs.Android.HostHooks.Current.SecureValues;
 
         public static Task<string> GetAsync(string key)
         {
