@@ -357,6 +357,12 @@ namespace Velnotor.Mobile.TripLogic.AndroidUI.Activities
             // there already carries them.
             ServerSettings.AppClientType = ServerSettings.ClientType.TripLogic;
             ServerSettings.UserAgent = $"Android{VersionInfo.OSVersion} ({VersionInfo.DeviceDescription}),app{VersionInfo.AppVersion},{SkinConstants.UserAgentAppIdentifier}";
+            // So are the stores, the stored server environment and the stored distance unit.
+            DependencyProvider.DataStoreCreator = () => new AndroidDataStore();
+            DependencyProvider.CredentialStoreCreator = GetCredentialStore;
+            DependencyProvider.AccountCreationHelperCreator = () => new AccountCreationHelper(new AndroidDataStore(), global::Android.Provider.Settings.Secure.GetString(ContentResolver, global::Android.Provider.Settings.Secure.AndroidId));
+            ServerSettings.ReloadServerEnvironment(DependencyProvider.DataStore);
+            DistanceUnitTypeHelper.SetDistanceUnitType((Velnotor.Mobile.Common.Models.DistanceUnitType)GetCredentialStore().GetDistanceUnitType());
             base.OnCreate(bundle);
 
             Platform.Init(this, bundle);
