@@ -2,6 +2,10 @@ using System;
 using System.Diagnostics;
 using System.IO;
 using Stubs.Android;
+using Velnotor.Mobile.Common.Android.DataAccess;
+using Velnotor.Mobile.Common.DataAccess;
+using Velnotor.Mobile.Common.Models;
+using Velnotor.Mobile.Common.Util;
 using Velnotor.Mobile.TripLogic.AndroidUI;
 using Xunit;
 
@@ -19,18 +23,19 @@ namespace Velnotor.Tests.App
             {
                 RedirectStandardOutput = true,
             };
-            using var device = Process.Start(start);
-            var output = device.StandardOutput.ReadToEnd();
-            device.WaitForExit();
+            using var program = Process.Start(start);
+            var output = program.StandardOutput.ReadToEnd();
+            program.WaitForExit();
 
             Assert.Contains("ServiceStack.LicenseException", output);
-            Assert.Equal(1, device.ExitCode);
+            Assert.Equal(1, program.ExitCode);
         }
 
         [Fact]
         public void WithNoStoredRefreshTokenTheStartShowsTheSignInScreen()
         {
-            using var device = StartBehindTheLicenceCheck();
+            using var device = InstallBehindTheLicenceCheck();
+            device.Start();
 
             var screen = device.Screen();
             Assert.StartsWith("Activity EnterCredentialsActivity", screen);
@@ -42,7 +47,8 @@ namespace Velnotor.Tests.App
         [Fact]
         public void DemoSignInReachesTheDashboardWithTheDemoData()
         {
-            using var device = StartBehindTheLicenceCheck();
+            using var device = InstallBehindTheLicenceCheck();
+            device.Start();
 
             device.Tap("btnDemo");
 
@@ -52,14 +58,31 @@ namespace Velnotor.Tests.App
             Assert.Contains("TextView #DrivingRange \"466 km\"", screen);
         }
 
-        /// <summary>A fresh install started in this process, whose app state a previous start may have left.</summary>
-        static Device StartBehindTheLicenceCheck()
+        [Fact]
+        public void TheStartRestoresTheStoredDistanceUnit()
+        {
+            using var device = InstallBehindTheLicenceCheck();
+            new CredentialStore(new AndroidDataStore(), "").SaveDistanceUnitType((int)DistanceUnitType.Miles);
+            // The process that saved it has ended.
+            DistanceUnitTypeHelper.SetDistanceUnitType(DistanceUnitType.Kilometers);
+            try
+            {
+                device.Start();
+
+                Assert.Equal(DistanceUnitType.Miles, DistanceUnitTypeHelper.GetDistanceUnitType());
+            }
+            finally
+            {
+                DistanceUnitTypeHelper.SetDistanceUnitType(DistanceUnitType.Kilometers);
+            }
+        }
+
+        /// <summary>A fresh install, in this process, where a previous start may have left a signed-in driver.</summary>
+        static Device InstallBehindTheLicenceCheck()
         {
             LicenseHelper.Activate();
             ApplicationState.Reset();
-            var device = new Device();
-            device.Start();
-            return device;
+            return new Device();
         }
     }
 }
