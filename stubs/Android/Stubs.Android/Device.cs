@@ -114,16 +114,18 @@ namespace Stubs.Android
             });
         }
 
-        /// <summary>Picks the spinner's item, or taps the list's row (headers counted).</summary>
+        /// <summary>Picks the spinner's item, taps the list's row (headers counted), or taps the radio group's button at the position.</summary>
         public void PickRow(string id, int position)
         {
-            var list = (AdapterView)Find(id);
+            var list = Find(id);
             Do(() =>
             {
-                if (list is Spinner)
-                    list.SetSelection(position);
+                if (list is Spinner spinner)
+                    spinner.SetSelection(position);
+                else if (list is RadioGroup group)
+                    group.GetChildAt(position).PerformClick();
                 else
-                    list.PerformItemClick(position);
+                    ((AdapterView)list).PerformItemClick(position);
             });
         }
 
