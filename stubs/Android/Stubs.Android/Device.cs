@@ -16,8 +16,11 @@ using System.Threading.Tasks;
 using Android.App;
 using Android.Content;
 using Android.Content.PM;
+using Android.Gms.Maps;
+using Android.Gms.Maps.Model;
 using Android.Graphics;
 using Android.Runtime;
+using Android.Support.V4.App;
 using Android.Views;
 using Android.Widget;
 using Firebase.Messaging;
@@ -114,6 +117,33 @@ namespace Stubs.Android
             });
         }
 
+        /// <summary>Taps the shown view with the text as a finger does, down then up: for a view with no id.</summary>
+        public void TapText(string text)
+        {
+            var view = Windows().Reverse().SelectMany(Descendants).FirstOrDefault(v => TextOf(v) == text && IsShown(v))
+                ?? throw new InvalidOperationException($"No view \"{text}\" is shown:\n{Screen()}");
+            Do(() =>
+            {
+                foreach (var action in new[] { MotionEventActions.Down, MotionEventActions.Up })
+                    view.DispatchTouchEvent(MotionEvent.Obtain(0, 0, action, 0, 0, MetaKeyStates.None));
+            });
+        }
+
+        /// <summary>Turns the date picker in the top dialog to the date.</summary>
+        public void PickDate(DateTime date)
+        {
+            var picker = Descendants(Dialogs.LastOrDefault()?.Window.DecorView).OfType<DatePicker>().FirstOrDefault()
+                ?? throw new InvalidOperationException("No date picker is shown");
+            Do(() => picker.UpdateDate(date.Year, date.Month - 1, date.Day));
+        }
+
+        /// <summary>Taps the map of the activity's map fragment with the id.</summary>
+        public void TapMap(string id)
+        {
+            var map = (SupportMapFragment)((FragmentActivity)Activity).SupportFragmentManager.FindFragmentById(app.Id("Id", id));
+            Do(() => map.Map.PerformMapClick(new LatLng(0, 0)));
+        }
+
         /// <summary>Picks the spinner's item, taps the list's row (headers counted), or taps the radio group's button at the position.</summary>
         public void PickRow(string id, int position)
         {
@@ -189,6 +219,13 @@ namespace Stubs.Android
                 : InBackground ? "(the app is in the background)" : "(no activity is shown)");
             if (Activity != null)
                 Print(text, Activity.Window.DecorView, 1);
+            if (Activity is FragmentActivity withFragments)
+                foreach (var map in withFragments.SupportFragmentManager.Fragments.OfType<SupportMapFragment>().Where(f => f.View != null && IsShown(f.View)))
+                {
+                    text.AppendLine($"Map #{app.NameOf("Id", map.Id)} with {map.Map.Polylines.Count} line(s)");
+                    foreach (var marker in map.Map.Markers)
+                        text.AppendLine($"  Marker{Quote(marker.Title)} at {marker.Position.Latitude}, {marker.Position.Longitude}");
+                }
             foreach (var dialog in Dialogs.ToArray())
             {
                 var alert = dialog as AlertDialog;
@@ -239,6 +276,9 @@ namespace Stubs.Android
                     Print(text, group.GetChildAt(i), view is AdapterView ? depth + 1 : depth);
                 }
         }
+
+        static IEnumerable<View> Descendants(View view) => view == null ? Enumerable.Empty<View>()
+            : new[] { view }.Concat(view is ViewGroup group ? Enumerable.Range(0, group.ChildCount).SelectMany(i => Descendants(group.GetChildAt(i))) : Enumerable.Empty<View>());
 
         static string Quote(string text) => string.IsNullOrEmpty(text) ? "" : $" \"{text}\"";
 
