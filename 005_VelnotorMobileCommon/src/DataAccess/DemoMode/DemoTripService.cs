@@ -24,10 +24,12 @@ namespace Velnotor.Mobile.Common.DataAccess.DemoMode
             SimulateNetworkDelay();
 
             // before is both the anchor for generated trips and, through limit, the page size.
-            // Trips are regenerated on every call, so nothing is cached between pages.
+            // Trips are regenerated on every call, so nothing is cached between pages; each trip's
+            // id is its start time, so that pages from different anchors do not share ids.
             var trips = GenerateOneYearTrips(before, limit);
+            trips.ForEach(t => t.Id = (ulong)t.StartTimestamp.ToUnixTimeSeconds());
             if (after != null)
-                trips = trips.FindAll((Trip t) => { return t.StartTimestamp.Date > after.Value.Date && t.StartTimestamp.Date < before.Value.Date; });
+                trips = trips.FindAll((Trip t) => { return t.StartTimestamp > after.Value && t.StartTimestamp < before.Value; });
 
             return trips;
         }
@@ -55,7 +57,7 @@ namespace Velnotor.Mobile.Common.DataAccess.DemoMode
                 // The All range is added as an empty Summary with no totals, so every response
                 // still has an entry for that range.
                 list.Add(new Summary { TimeRange = Velnotor.API.ServiceModel.TimeRange.All });
-                return list;
+                return RangesFor(dateMethod, list);
             }
             else
             {
@@ -72,8 +74,21 @@ namespace Velnotor.Mobile.Common.DataAccess.DemoMode
                 list.Add(GetLastSevenDaysSummaryGroupByTripTypeId(trips, currentDate, 2));
                 list.Add(GetLastSevenDaysSummaryGroupByTripTypeId(trips, currentDate, 3));
                 list.Add(new Summary { TimeRange = Velnotor.API.ServiceModel.TimeRange.All });
-                return list;
+                return RangesFor(dateMethod, list);
             }
+        }
+
+        /// <summary>
+        /// dateMethod 1 asks for the ranges counted back from today that the trip list's chart
+        /// reads: the demo answers Week, Month and Year with its last seven days, this month and
+        /// this year.
+        /// </summary>
+        private static List<Summary> RangesFor(int dateMethod, List<Summary> list)
+        {
+            if (dateMethod == 1)
+                list.ForEach(s => s.TimeRange = s.TimeRange == TimeRange.LastSevenDays ? TimeRange.Week
+                    : s.TimeRange == TimeRange.CurrentMonth ? TimeRange.Month : s.TimeRange == TimeRange.CurrentYear ? TimeRange.Year : s.TimeRange);
+            return list;
         }
 
         public AveragedDrivingStyle GetAveragedDrivingStyle(DateTimeOffset start, bool includeRanking, bool includeScoreAverage, bool a1Trips, Session session, DateTimeOffset? end = null, bool retry = true)
