@@ -257,11 +257,7 @@ namespace Velnotor.Mobile.Common.DataAccess
             return bool.Parse(value);
         }
 
-        /// <summary>
-        /// This checks tokenKey in the data store, while the token itself is written to
-        /// SecureStorage.
-        /// </summary>
-        public bool EncryptedCredentialsAvailable => store.HasKey(tokenKey) && store.HasKey(usernameKey);
+        public bool EncryptedCredentialsAvailable => GetRefreshToken() != null && store.HasKey(usernameKey);
 
         /// <summary>
         /// Retrieves a flag indicating whether this is the first time the
@@ -315,9 +311,7 @@ namespace Velnotor.Mobile.Common.DataAccess
 
         public void EraseCredentials()
         {
-            // This deletes tokenKey from the data store, not from SecureStorage.
-            // DeleteRefreshToken removes the secure copy.
-            store.DeleteKey(tokenKey);
+            DeleteRefreshToken();
             store.DeleteKey(usernameKey);
             store.DeleteKey(companyKey);
         }

@@ -16,7 +16,7 @@ namespace Velnotor.Mobile.Common.DataAccess.SylavoAPI
 	/// </summary>
 	public class PushService : ServiceBase, IPushService
 	{
-		readonly string deviceTokenKey = "devicetoken";
+		readonly string deviceTokenKey = "uploadeddevicetoken";
 		readonly string deviceTokenMigratedKey = "devicetokenmigrated";
 		readonly IDataStore dataStore;
 		/// <summary>

@@ -372,9 +372,8 @@ namespace Velnotor.Mobile.TripLogic.Common.Viewmodels
             tripLength = business != null ? types.Where(s => s.TimeRange == TripLogicServiceTimeRange.TOTAL && s.TripTypeId != TripType.PRIVATE).Sum(s => Math.Round(UnitConverter.ConvertFromKm(s.Distance))) : Decimal.Zero;
             tripCount = overall?.NumberOfTrips.ToString("0") ?? "0";
             tripDuration = TimeSpan.FromSeconds(overall?.Duration ?? 0);
-            // This value is taken from the BUSINESS TOTAL row even though the field is named for
-            // private distance.
-            privateKmSoFar = UnitConverter.ConvertFromKm(business?.Distance ?? Decimal.Zero);
+            // The private distance of the year, against the yearly limit.
+            privateKmSoFar = UnitConverter.ConvertFromKm(types.FirstOrDefault(s => s.TimeRange == TimeRange.CurrentYear && s.TripTypeId == TripType.PRIVATE)?.Distance ?? Decimal.Zero);
             var fc = overall?.AverageFuelConsumption ?? Decimal.Zero;
             // Zero consumption is kept as zero rather than being passed to 100 / fc, which would
             // throw DivideByZeroException. For example, an average of 5 gives 100 / 5 = 20 before

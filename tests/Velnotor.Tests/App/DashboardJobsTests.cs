@@ -1,0 +1,150 @@
+using System.Linq;
+using Android.Content;
+using Android.Locations;
+using Stubs.Android;
+using Stubs.ApiServer;
+using Velnotor.API.ServiceModel;
+using Velnotor.Mobile.Common.DataAccess.DemoMode;
+using Xunit;
+using Location = Android.Locations.Location;
+
+namespace Velnotor.Tests.App
+{
+    /// <summary>The dashboard, the side menu, the odometer, push messages and the maintenance notice, from the app's start.</summary>
+    [Collection("Mobile statics")]
+    public class DashboardJobsTests
+    {
+        [Fact]
+        public void TheDashboardShowsTheDemoTripsScoreCarAndDistance()
+        {
+            using var device = DemoDashboard();
+            var gps = (LocationManager)device.GetSystemService(Context.LocationService);
+
+            gps.SetTestProviderLocation(LocationManager.GpsProvider, new Location(LocationManager.GpsProvider) { Latitude = 52.09, Longitude = 5.12 });
+            device.RunUntilIdle();
+
+            // The demo's trips are made afresh from today: this month's count of all types, this year's private distance.
+            var month = new DemoTripService().GetSummary(null, noPwz: true).Single(s => s.TimeRange == TimeRange.CurrentMonth);
+            var privateYear = new DemoTripService().GetSummary(null).Single(s => s.TimeRange == TimeRange.CurrentYear && s.TripTypeId == 1);
+            var screen = device.Screen();
+            Assert.Contains($"TextView #LblCountValue \"{month.NumberOfTrips}\"", screen);
+            Assert.Contains($"TextView #LblValue \"{privateYear.Distance:0}\"\n          TextView #LblTotal \"/500\"", screen);
+            Assert.Matches("TextView #LblDrivingStyleScoreValue \"\\d\\.\\d\"", screen);
+            Assert.Contains("TextView #DrivingRange \"466 km\"", screen);
+            Assert.Contains("TextView #LblBrake \"Handbrake active\"", screen);
+            Assert.Contains("TextView #LblLocked \"Locked\"", screen);
+            Assert.Contains("TextView #lblAlert \"2\"", screen);
+            Assert.Contains("TextView \"0\"\n            TextView \"1\"\n            TextView \"2\"\n            TextView \"3\"\n            TextView \"4\"\n            TextView \"5\"", screen);
+            Assert.Contains("TextView #lblDistanceToCarValue \"35.4km\"", screen);
+        }
+
+        [Fact]
+        public void InDemoModeTheSwitchesAndTheOdometerStayAsTheyWere()
+        {
+            using var device = DemoDashboard();
+
+            // The demo driver service changes no driver: the app says so and the switch goes back.
+            device.Check("cbStealthMode", false);
+            Assert.Contains("CheckBox #cbStealthMode [x]", device.Screen());
+            Assert.Equal("An error occurred. Please try again later.", device.Toasts.Single().Text);
+            // A demo session subscribes to no movement alert.
+            device.Check("cbWheelClamp", true);
+            Assert.Contains("CheckBox #cbWheelClamp [ ]", device.Screen());
+
+            device.Tap("MileageContainer");
+            device.Type("txtOdometer", "12400");
+            device.Tap("barButtonSave");
+
+            // The demo vehicle service saves nothing, and nothing goes to a server.
+            Assert.StartsWith("Activity EditOdometerActivity", device.Screen());
+            Assert.Equal(2, device.Toasts.Count(t => t.Text == "An error occurred. Please try again later."));
+        }
+
+        [Fact]
+        public void TheSideMenuOpensFromTheMenuButtonAndLeadsToEachScreen()
+        {
+            using var device = DemoDashboard();
+
+            // The rows in the order they show, and the buttons below them.
+            var screens = new[] { "TripListActivity", "DrivingStyleActivity", "MyCarActivity", "LocationActivity", "ExportActivity", "DashboardActivity" };
+            for (int row = 1; row <= screens.Length; row++)
+            {
+                device.Tap("BarButtonBack");
+                device.PickRow("viewHome_lvwMenuItems", row % screens.Length);
+                Assert.StartsWith("Activity " + screens[row - 1], device.Screen());
+            }
+            device.Tap("BarButtonBack");
+            device.Tap("viewHome_btnSettings");
+            Assert.StartsWith("Activity SettingsActivity", device.Screen());
+        }
+
+        [Fact]
+        public void TheOdometerTypedIsSavedInMetresAndShownAfterARefresh()
+        {
+            using var app = new AppServer();
+            var car = SignedInCar(app.Server);
+            using var device = SignIn();
+            device.Tap("MileageContainer");
+
+            // The field's input filter drops an edit with letters whole.
+            device.Type("txtOdometer", "15x");
+            Assert.Contains("PositiveDecimalTextField #txtOdometer\n", device.Screen());
+            device.Type("txtOdometer", "15200");
+            device.Tap("barButtonSave");
+
+            Assert.Equal(15200, car.Mileage); // the server keeps km of the metres sent
+            Assert.Equal("If applicable, the odometer correction will be considered for your next trip\u200b.", device.Toasts.Last().Text);
+            device.Tap("btnRefresh");
+            Assert.Contains("TextView \"0\"\n            TextView \"1\"\n            TextView \"5\"\n            TextView \"2\"", device.Screen());
+        }
+
+        [Fact]
+        public void WhenTheServerIsDownTheMaintenanceNoticeShowsAndLeadsToSignIn()
+        {
+            using var app = new AppServer();
+            SignedInCar(app.Server);
+            using var device = SignIn();
+
+            app.Server.DownForMaintenance = true;
+            device.Tap("btnRefresh");
+
+            var screen = device.Screen();
+            Assert.StartsWith("Activity ServerMaintenanceActivity", screen);
+            Assert.Contains("TextView #tx_backlater2 \"This service is temporarily unavailable due to scheduled maintenance", screen);
+            device.Tap("backButton");
+            Assert.StartsWith("Activity EnterCredentialsActivity", device.Screen());
+        }
+
+        static Device DemoDashboard()
+        {
+            var device = AppTest.Install();
+            device.Start();
+            device.Tap("btnDemo");
+            return device;
+        }
+
+        /// <summary>Driver Joe of company Acme, with one connected car, on the server.</summary>
+        static Vehicle SignedInCar(ApiServer server)
+        {
+            var joe = new Account { Company = "acme", Username = "joe", Password = "pw" };
+            joe.Driver = new Driver { Id = 7, FirstName = "Joe", DefaulTripTypeId = 3, LastModified = "v1" };
+            var car = new Vehicle { Id = 42, LicensePlate = "AB-123-C", IsConnectedCar = true, Mileage = 15000, SuppressPositionInPrivateMode = true };
+            joe.Vehicles.Add(new VehicleState { Vehicle = car });
+            server.Accounts.Add(joe);
+            server.TripTypes.AddRange(new[] { new TripType { Id = 1, Name = "Private" }, new TripType { Id = 3, Name = "Business" } });
+            return car;
+        }
+
+        /// <summary>Starts the app and signs Joe in on the sign-in screen: the dashboard shows.</summary>
+        static Device SignIn()
+        {
+            var device = AppTest.Install();
+            device.Start();
+            device.Type("txtCompany", "acme");
+            device.Type("txtUsername", "joe");
+            device.Type("txtPassword", "pw");
+            device.Tap("btnLogin");
+            return device;
+        }
+    }
+}
