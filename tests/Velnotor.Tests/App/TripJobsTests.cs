@@ -3,7 +3,8 @@ using System.Globalization;
 using System.Linq;
 using System.Text.RegularExpressions;
 using Stubs.Android;
-using Velnotor.Mobile.TripLogic.AndroidUI;
+using Stubs.ApiServer;
+using Velnotor.API.ServiceModel;
 using Xunit;
 
 namespace Velnotor.Tests.App
@@ -96,14 +97,44 @@ namespace Velnotor.Tests.App
             Assert.StartsWith("Activity TripListActivity", device.Screen());
         }
 
+        /// <summary>The remark picker opens for a driver who may change trips, signed in on the server; with no car the sign-in leads to the trip list.</summary>
+        [Fact]
+        public void ADriverWhoMayChangeTripsPicksARemarkAndSavesIt()
+        {
+            using var app = new AppServer();
+            var joe = new Account { Company = "acme", Username = "joe", Password = "pw", Driver = new Driver { Id = 7, FirstName = "Joe", LastModified = "v1" } };
+            joe.Authorizations.Add(new Authorization { Code = AuthorizationCode.ChangeDriverTrip });
+            var start = DateTimeOffset.Now.AddHours(-3);
+            joe.Trips.Add(new Trip { Id = 1, StartTimestamp = start, EndTimestamp = start.AddMinutes(30), TripTypeId = 3, Length = 40, LastModified = "v1", ApprovalState = new ApprovalState() });
+            app.Server.Accounts.Add(joe);
+            app.Server.TripTypes.AddRange(new[] { new TripType { Id = 1, Name = "Private" }, new TripType { Id = 3, Name = "Business" } });
+            using var device = AppTest.Install();
+            device.Start();
+            device.Type("txtCompany", "acme");
+            device.Type("txtUsername", "joe");
+            device.Type("txtPassword", "pw");
+            device.Tap("btnLogin");
+            device.PickRow("listView", 2);
+            Assert.Contains("ImageButton #btnPickRemarkFromList\n", device.Screen());
+
+            device.Tap("btnPickRemarkFromList");
+            Assert.Contains("AlertDialog \"Remarks\" [Cancel]", device.Screen());
+            device.PickRow("fragRemarks_lvwRemarks", 2);
+            var screen = device.Screen();
+            Assert.DoesNotContain("Dialog", screen);
+            Assert.Contains("EditText #txtRemarks \"Detour for personal reasons\"", screen);
+
+            device.Tap("barButtonSave");
+            Assert.StartsWith("Activity TripListActivity", device.Screen());
+            Assert.Equal("Detour for personal reasons", joe.Trips.Single().Remarks);
+        }
+
         /// <summary>The demo's private trips are the ones from Nijmegen.</summary>
         const string PrivateTrip = "lblTripStartTime \"[^\"]*Testsingel 4, Nijmegen";
 
         static Device OpenTripList()
         {
-            LicenseHelper.Activate();
-            ApplicationState.Reset();
-            var device = new Device();
+            var device = AppTest.Install();
             device.Start();
             device.Tap("btnDemo");
             device.Tap("dashboardTripsCell");
