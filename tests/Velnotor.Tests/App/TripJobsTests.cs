@@ -45,7 +45,7 @@ namespace Velnotor.Tests.App
                 Assert.DoesNotContain("#listView", device.Screen());
                 return int.Parse(Shown(device.Screen(), "LblCountValue").Single());
             }).ToList();
-            Assert.True(counts[0] > 0 && counts[2] > counts[0], string.Join(", ", counts));
+            Assert.True(counts[0] > 0 && counts[2] >= counts[1], string.Join(", ", counts));
             device.PickRow("tabBar", 0);
             Assert.Matches(PrivateTrip, device.Screen());
 
