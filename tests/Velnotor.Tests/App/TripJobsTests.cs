@@ -67,7 +67,7 @@ namespace Velnotor.Tests.App
         {
             using var device = OpenTripList();
             var rows = Regex.Split(device.Screen().Split("ListView #listView")[1], "^ *row \\d+$", RegexOptions.Multiline);
-            var row = Array.FindIndex(rows, r => r.Contains("- Voorbeeldkade 1, Amsterdam, NL\"")) - 1;
+            var row = Array.FindIndex(rows, r => Regex.IsMatch(r, "lblTripEndTime \"[^\"]*Voorbeeldkade 1, Amsterdam")) - 1;
             var times = Regex.Matches(rows[row + 1], "\"(\\d\\d:\\d\\d) - ").Select(m => m.Groups[1].Value).ToList();
 
             device.PickRow("listView", row);
