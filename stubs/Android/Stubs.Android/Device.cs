@@ -74,6 +74,28 @@ namespace Stubs.Android
             StartActivity(Application.Context, GetLaunchIntent(PackageName));
         });
 
+        /// <summary>
+        /// The app's process ends and the launcher starts it again: its activities are destroyed and
+        /// its queued work dropped, while what it stored (preferences, secure storage) stays. The
+        /// app's statics live on in this process: a test resets those a new process begins without.
+        /// </summary>
+        public void Restart()
+        {
+            if (!crashed && !Exited)
+                Do(() =>
+                {
+                    InBackground = true;
+                    Pause();
+                    foreach (var activity in activities.AsEnumerable().Reverse().ToArray())
+                        Destroy(activity);
+                });
+            lock (gate)
+                queue.Clear();
+            activities.Clear();
+            crashed = Exited = InBackground = false;
+            Start();
+        }
+
         /// <summary>The shown view with the id (Resource.Id's name), in the top dialog first, else in the activity.</summary>
         public View Find(string id)
         {
@@ -282,9 +304,11 @@ namespace Stubs.Android
 
         static string Quote(string text) => string.IsNullOrEmpty(text) ? "" : $" \"{text}\"";
 
-        /// <summary>The text the view shows: its most derived Text, as a view class may declare its own.</summary>
+        /// <summary>The text the view shows: its most derived Text, as a view class may declare its own; a web view's page as text.</summary>
         static string TextOf(View view)
         {
+            if (view is global::Android.Webkit.WebView page)
+                return page.Data == null ? null : global::Android.Text.Html.FromHtml(page.Data).ToString();
             for (var type = view.GetType(); type != typeof(View); type = type.BaseType)
                 if (type.GetProperty("Text", BindingFlags.Public | BindingFlags.Instance | BindingFlags.DeclaredOnly) is PropertyInfo text && text.PropertyType == typeof(string))
                     return (string)text.GetValue(view);
@@ -460,6 +484,8 @@ namespace Stubs.Android
         public override Color GetColor(int id) => app.GetColor(id);
 
         public override int GetIdentifier(string name, string defType, string defPackage) => app.Id(defType, name);
+
+        public override System.IO.Stream OpenAsset(string fileName) => app.OpenAsset(fileName);
 
         public override Permission CheckSelfPermission(Context context, string permission)
         {

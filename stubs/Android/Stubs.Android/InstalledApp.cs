@@ -1,7 +1,7 @@
-// Stand-in for the Android host: the installed app as the host reads it. The manifest and the
-// resource files (layout/, values/) are those the app ships, found beside the running program; the
-// numbers of ids, layouts, strings and colours come from the app's Resource class. Layouts become
-// views by class name, each built through its (Context, IAttributeSet) constructor.
+// Stand-in for the Android host: the installed app as the host reads it. The manifest, the
+// resource files (layout/, values/) and the assets are those the app ships, found beside the
+// running program; the numbers of ids, layouts, strings and colours come from the app's Resource
+// class. Layouts become views by class name, each built through its (Context, IAttributeSet) constructor.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -22,15 +22,16 @@ namespace Stubs.Android
     {
         static readonly XNamespace android = "http://schemas.android.com/apk/res/android";
 
-        readonly string resources;
+        readonly string resources, assets;
         readonly Dictionary<int, XElement> layouts = new Dictionary<int, XElement>();
         readonly Dictionary<string, Type> viewTypes = new Dictionary<string, Type>();
         readonly Dictionary<string, Dictionary<int, string>> names = new Dictionary<string, Dictionary<int, string>>();
 
-        /// <summary>Reads the app installed in the folder: AndroidManifest.xml and Resources/.</summary>
+        /// <summary>Reads the app installed in the folder: AndroidManifest.xml, Resources/ and Assets/.</summary>
         public InstalledApp(string folder)
         {
             resources = Path.Combine(folder, "Resources");
+            assets = Path.Combine(folder, "Assets");
             Manifest = XDocument.Load(Path.Combine(folder, "AndroidManifest.xml")).Root;
             var launcher = Manifest.Descendants("activity").First(a => a.Descendants("category").Any(c => (string)c.Attribute(android + "name") == "android.intent.category.LAUNCHER"));
             Launcher = FindType(Name(launcher));
@@ -76,6 +77,13 @@ namespace Stubs.Android
         }
 
         public string GetString(int id) => Value("string", "String", id);
+
+        /// <summary>The file that the app ships in Assets/ (file:///android_asset/).</summary>
+        public Stream OpenAsset(string fileName)
+        {
+            var file = Path.Combine(assets, fileName);
+            return File.Exists(file) ? File.OpenRead(file) : throw new FileNotFoundException(fileName);
+        }
 
         public Color GetColor(int id) => Color.ParseColor(Value("color", "Color", id));
 
