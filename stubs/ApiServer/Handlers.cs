@@ -294,19 +294,20 @@ namespace Stubs.ApiServer
         }
 
         /// <summary>
-        /// The trend up to ToDate: a point a week over the last month (Month), a point a month over
-        /// six months (SixMonth) and over a year (Year); only periods with trips get a point.
+        /// The trend up to ToDate's day: a point a day over the last seven days (LastSevenDays) and
+        /// over its month (CurrentMonth), a point a month over its year (CurrentYear); only periods
+        /// with trips get a point.
         /// </summary>
         private object Trends(Account a, TrendQueryCollectionRequest r)
         {
-            var to = r.ToDate ?? DateTimeOffset.Now;
+            var to = new DateTimeOffset((r.ToDate ?? DateTimeOffset.Now).Date);
             var points = new List<Trend>();
-            foreach (var (range, count, months) in new[] { (TimeRange.Month, 4, 0), (TimeRange.SixMonth, 6, 1), (TimeRange.Year, 12, 1) })
+            foreach (var (range, count, months) in new[] { (TimeRange.LastSevenDays, 7, 0), (TimeRange.CurrentMonth, to.Day, 0), (TimeRange.CurrentYear, to.Month, 1) })
             {
-                for (var i = count; i > 0; i--)
+                for (var i = count - 1; i >= 0; i--)
                 {
-                    var from = months == 0 ? to.AddDays(-7 * i) : to.AddMonths(-i);
-                    var end = months == 0 ? from.AddDays(7) : from.AddMonths(1);
+                    var from = months == 0 ? to.AddDays(-i) : to.AddDays(1 - to.Day).AddMonths(-i);
+                    var end = months == 0 ? from.AddDays(1) : from.AddMonths(1);
                     var trips = a.Trips.Where(t => (r.A1Trips || !t.IsA1) && t.StartTimestamp >= from && t.StartTimestamp < end).ToList();
                     if (trips.Count == 0)
                         continue;

@@ -76,6 +76,9 @@ namespace Velnotor.Mobile.Common.Viewmodels
 
         public void StartUpdatingLocation()
         {
+            // StopUpdatingLocation took the handler off; it is put back once.
+            locationService.LocationUpdate -= UpdateDistanceToCar;
+            locationService.LocationUpdate += UpdateDistanceToCar;
             locationService.Restart();
         }
 
@@ -85,9 +88,8 @@ namespace Velnotor.Mobile.Common.Viewmodels
         }
 
         /// <summary>
-        /// This also unsubscribes the handler that was added in the constructor. The restart path
-        /// does not add it back, so distance updates from location events stop after the first
-        /// stop.
+        /// This also unsubscribes the handler that was added in the constructor, until
+        /// StartUpdatingLocation adds it back.
         /// </summary>
         public void StopUpdatingLocation()
         {

@@ -90,7 +90,7 @@ namespace Velnotor.Tests.Server
 
             var week = driver.GetAveragedDrivingStyle(now.AddDays(-7), true, true);
             Assert.Equal((7.0, 2, 2, 8.0), (Math.Round(week.Score, 6), week.Ranking, week.Total, Math.Round(week.ScoreAvg.Value, 6)));
-            Assert.Equal(new[] { 2m, 7m }, driver.GetTrend(now).Where(t => t.TimeRange == TimeRange.Month).Select(t => Math.Round(t.DrivingStyleScore, 6)));
+            Assert.Equal(new[] { 6m, 8m }, driver.GetTrend(now).Where(t => t.TimeRange == TimeRange.LastSevenDays).Select(t => Math.Round(t.DrivingStyleScore, 6)));
 
             // No scored trips in the period, and driving style switched off.
             Assert.Equal(-1, driver.GetAveragedDrivingStyle(now.AddYears(-5), false, false, end: now.AddYears(-4)).Score);

@@ -85,7 +85,7 @@ namespace Velnotor.Mobile.TripLogic.AndroidUI.Activities
                 {
                     // The meter takes a score a tenth of the total, so a total of 75 shows as 7.5
                     // on the meter.
-                    meterView.Score = (decimal)(optiDriveScoreViewModel.TotalScore / 10);
+                    meterView.Score = (decimal)(optiDriveScoreViewModel.TotalScore / 10d);
                     lblScoreValue.Text = optiDriveScoreViewModel.TotalScore.ToOptiDriveString();
                     // A negative total is drawn in the same light grey as the meter ring instead
                     // of the score colour.

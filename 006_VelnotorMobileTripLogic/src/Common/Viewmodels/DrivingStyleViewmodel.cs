@@ -126,9 +126,9 @@ namespace Velnotor.Mobile.TripLogic.Common.Viewmodels
             var data = driver.GetTrend(DateTimeOffset.Now, false);
             var trends = new List<IOrderedEnumerable<Trend>>
             {
-                data.Where(d => d.TimeRange == TimeRange.Month).OrderBy(d => d.Date),
-                data.Where(d => d.TimeRange == TimeRange.SixMonth).OrderBy(d => d.Date),
-                data.Where(d => d.TimeRange == TimeRange.Year).OrderBy(d => d.Date)
+                data.Where(d => d.TimeRange == TimeRange.LastSevenDays).OrderBy(d => d.Date),
+                data.Where(d => d.TimeRange == TimeRange.CurrentMonth).OrderBy(d => d.Date),
+                data.Where(d => d.TimeRange == TimeRange.CurrentYear).OrderBy(d => d.Date)
             };
             // The list is rebuilt from scratch so a refresh never appends a second set of series.
             chartData.Clear();
