@@ -6,7 +6,9 @@ using Android.Views;
 using Android.Widget;
 using Stubs.Android;
 using Stubs.ApiServer;
+using Velnotor.Mobile.Common.Android.DataAccess;
 using Velnotor.Mobile.Common.Android.Util;
+using Velnotor.Mobile.Common.DataAccess;
 using Velnotor.Mobile.Common.Util;
 using Driver = Velnotor.API.ServiceModel.Driver;
 using DistanceUnitType = Velnotor.Mobile.Common.Models.DistanceUnitType;
@@ -200,6 +202,7 @@ namespace Velnotor.Tests.App
 
             device.Tap("btn_logout");
             Assert.StartsWith("Activity EnterCredentialsActivity", device.Screen());
+            Assert.Null(new CredentialStore(new AndroidDataStore(), "").GetRefreshToken());
             // A new process starts without the signed-in driver.
             ApplicationState.Reset();
             device.Restart();
