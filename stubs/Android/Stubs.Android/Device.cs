@@ -23,6 +23,7 @@ using Android.Runtime;
 using Android.Support.V4.App;
 using Android.Views;
 using Android.Widget;
+using Firebase.Iid;
 using Firebase.Messaging;
 
 namespace Stubs.Android
@@ -207,6 +208,28 @@ namespace Stubs.Android
             Task delivery = null;
             Do(() => delivery = Task.Factory.StartNew(() => service.OnMessageReceived(new RemoteMessage(from, data))));
             delivery.GetAwaiter().GetResult();
+        }
+
+        /// <summary>Firebase hands the app a new push token: the app's instance id service hears of it.</summary>
+        public void RefreshPushToken(string token)
+        {
+            FirebaseToken = token;
+            var service = (FirebaseInstanceIdService)Activator.CreateInstance(app.Service("com.google.firebase.INSTANCE_ID_EVENT"));
+            Do(service.OnTokenRefresh);
+        }
+
+        /// <summary>Taps the notification showing the text: its intent is sent, and it goes if it cancels itself.</summary>
+        public void TapNotification(string text)
+        {
+            var tapped = Notifications.LastOrDefault(n => n.Value.Text == text);
+            if (tapped.Value == null)
+                throw new InvalidOperationException($"No notification shows {text}");
+            Do(() =>
+            {
+                if (tapped.Value.AutoCancel)
+                    Notifications.Remove(tapped.Key);
+                tapped.Value.ContentIntent?.Send();
+            });
         }
 
         /// <summary>Runs the main queue until it is empty and no background task is running, short of those parked.</summary>
