@@ -1,9 +1,14 @@
+using System.Collections.Generic;
 using System.Linq;
+using System.Reflection;
 using Android.Content;
 using Android.Locations;
 using Stubs.Android;
 using Stubs.ApiServer;
 using Velnotor.API.ServiceModel;
+using Velnotor.Mobile.Common.Android.DataAccess;
+using Velnotor.Mobile.Common.Android.FCM;
+using Velnotor.Mobile.Common.DataAccess;
 using Velnotor.Mobile.Common.DataAccess.DemoMode;
 using Xunit;
 using Location = Android.Locations.Location;
@@ -76,6 +81,10 @@ namespace Velnotor.Tests.App
             device.Tap("BarButtonBack");
             device.Tap("viewHome_btnSettings");
             Assert.StartsWith("Activity SettingsActivity", device.Screen());
+            device.Back();
+            device.Tap("BarButtonBack");
+            device.Tap("viewHome_btnInfo");
+            Assert.StartsWith("Activity InfoActivity", device.Screen());
         }
 
         [Fact]
@@ -115,6 +124,79 @@ namespace Velnotor.Tests.App
             Assert.StartsWith("Activity EnterCredentialsActivity", device.Screen());
         }
 
+        [Fact]
+        public void EachPushTopicShowsItsNotificationWhichOpensTheDashboard()
+        {
+            using var device = DemoDashboard();
+            device.Tap("BarButtonBack");
+            device.PickRow("viewHome_lvwMenuItems", 3);
+
+            // The texts of strings.xml, each under its topic's older name.
+            foreach (var (topic, text) in new[] {
+                ("DefectReceived", "A defect has been reported for your vehicle."), ("MaintenanceNotification", "Your vehicle is due for maintenance."),
+                ("MileageExceeded", "Your vehicle has exceeded its allowed mileage."), ("PrivateKmLimitExceeded", "You have exceeded your private kilometre limit.") })
+            {
+                device.DeliverPush("fcm", new Dictionary<string, string> { ["norvovik.topic"] = topic });
+                Assert.EndsWith($"\"TripLogic\" \"{text}\"\n", device.Screen());
+            }
+            Assert.StartsWith("Activity MyCarActivity", device.Screen());
+            device.TapNotification("You have exceeded your private kilometre limit.");
+            Assert.StartsWith("Activity DashboardActivity", device.Screen());
+        }
+
+        [Fact]
+        public void StealthModeCompletedEndsTheSwitchsProgress()
+        {
+            using var app = new AppServer();
+            SignedInCar(app.Server);
+            using var device = SignIn();
+
+            device.Check("cbStealthMode", true);
+            Assert.Contains("ProgressBar #pbStealthMode", device.Screen());
+            Assert.Equal(1ul, app.Server.Accounts[0].Driver.DefaulTripTypeId);
+            device.DeliverPush("fcm", new Dictionary<string, string> { ["norvovik.topic"] = "StealthModeCompleted" });
+            device.Tap("btnRefresh");
+
+            var screen = device.Screen();
+            Assert.DoesNotContain("ProgressBar #pbStealthMode", screen);
+            Assert.Contains("CheckBox #cbStealthMode [x]", screen);
+            Assert.DoesNotContain("Notification", screen);
+        }
+
+        [Fact]
+        public void ARefreshedPushTokenReplacesTheOldOneOnTheServer()
+        {
+            using var app = new AppServer();
+            SignedInCar(app.Server);
+            var device = AppTest.Install();
+            // Firebase hands the token to a process that has just started.
+            typeof(BaseFcmIntentService).GetField("dataStore", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, new AndroidDataStore());
+            device.RefreshPushToken("t1");
+            using (device = SignIn(device))
+            {
+                device.RefreshPushToken("t2");
+                device.Tap("BarButtonBack");
+                device.PickRow("viewHome_lvwMenuItems", 0);
+            }
+
+            Assert.Equal(new[] { "t2" }, app.Server.Accounts[0].PushTokens);
+        }
+
+        [Fact]
+        public void ErasedCredentialsLeaveNoRefreshToken()
+        {
+            using var device = AppTest.Install();
+            var store = new CredentialStore(new AndroidDataStore(), "");
+            store.SaveUsername("joe");
+            store.SaveRefreshToken("r1");
+            Assert.True(store.EncryptedCredentialsAvailable);
+
+            store.EraseCredentials();
+
+            Assert.Null(store.GetRefreshToken());
+            Assert.False(store.EncryptedCredentialsAvailable);
+        }
+
         static Device DemoDashboard()
         {
             var device = AppTest.Install();
@@ -136,9 +218,9 @@ namespace Velnotor.Tests.App
         }
 
         /// <summary>Starts the app and signs Joe in on the sign-in screen: the dashboard shows.</summary>
-        static Device SignIn()
+        static Device SignIn(Device device = null)
         {
-            var device = AppTest.Install();
+            device ??= AppTest.Install();
             device.Start();
             device.Type("txtCompany", "acme");
             device.Type("txtUsername", "joe");
