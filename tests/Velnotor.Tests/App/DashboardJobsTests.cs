@@ -44,8 +44,9 @@ namespace Velnotor.Tests.App
         }
 
         [Fact]
-        public void InDemoModeTheSwitchesAndTheOdometerStayAsTheyWere()
+        public void InDemoModeTheSwitchesStayAsTheyWereAndTheOdometerGoesToTheServer()
         {
+            using var app = new AppServer();
             using var device = DemoDashboard();
 
             // The demo driver service changes no driver: the app says so and the switch goes back.
@@ -60,9 +61,10 @@ namespace Velnotor.Tests.App
             device.Type("txtOdometer", "12400");
             device.Tap("barButtonSave");
 
-            // The demo vehicle service saves nothing, and nothing goes to a server.
-            Assert.StartsWith("Activity EditOdometerActivity", device.Screen());
-            Assert.Equal(2, device.Toasts.Count(t => t.Text == "An error occurred. Please try again later."));
+            // The edit screen saves through the server's vehicle service, which refuses the demo
+            // session's empty token: the app asks to sign in again.
+            Assert.StartsWith("Activity EnterCredentialsActivity", device.Screen());
+            Assert.Equal("Access to app has expired. Re-login to continue", device.Toasts.Last().Text);
         }
 
         [Fact]

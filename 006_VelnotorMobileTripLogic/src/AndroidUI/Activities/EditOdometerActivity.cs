@@ -115,8 +115,7 @@ namespace Velnotor.Mobile.TripLogic.AndroidUI.Activities
 			odometerEditionDisclaimer = FindViewById<TextView>(Resource.Id.odometerEditionDisclaimer);
 			SetFontAndText(odometerEditionDisclaimer.Id, FontFamily.Main, Words.OdometerEditionDisclaimer);
 
-			// The driver's own vehicle service: the server's, or the demo one in demo mode.
-			var service = CurrentDriver.VehicleService;
+			var service = new VehicleService(ServerSettings.CurrentSettings);
 			// The static viewmodel survives activity recreation, for example on rotation, and is
 			// then rebound to the new view.
 			viewmodel = viewmodel ?? new EditOdometer(CurrentDriver, this, service);
