@@ -63,10 +63,6 @@ namespace Android.App
 
         public void PerformDestroy() => OnDestroy();
 
-        public void PerformSaveInstanceState(Bundle outState) => OnSaveInstanceState(outState);
-
-        public void PerformRestoreInstanceState(Bundle savedInstanceState) => OnRestoreInstanceState(savedInstanceState);
-
         /// <summary>Inflates the layout into the window; with no host there is no layout and the window stays empty.</summary>
         public void SetContentView(int layoutResId)
         {

@@ -52,9 +52,6 @@ namespace Android.App
 
     public class DialogClickEventArgs : EventArgs
     {
-        public DialogClickEventArgs(int which) => Which = which;
-
-        public int Which { get; }
     }
 
     /// <summary>A dialog with a title, a message or view, and buttons; pressing a button runs its handler and dismisses the dialog.</summary>
@@ -79,14 +76,14 @@ namespace Android.App
         public Button GetButton(int whichButton) =>
             whichButton == ButtonPositive ? positive : whichButton == ButtonNegative ? negative : null;
 
-        Button MakeButton(string text, EventHandler<DialogClickEventArgs> handler, int which)
+        Button MakeButton(string text, EventHandler<DialogClickEventArgs> handler)
         {
             if (text == null)
                 return null;
             var button = new Button(Context) { Text = text };
             button.Click += (s, e) =>
             {
-                handler?.Invoke(this, new DialogClickEventArgs(which));
+                handler?.Invoke(this, new DialogClickEventArgs());
                 Dismiss();
             };
             return button;
@@ -136,8 +133,8 @@ namespace Android.App
             public AlertDialog Create()
             {
                 var dialog = new AlertDialog(context) { Title = title, Message = message, View = view };
-                dialog.positive = dialog.MakeButton(positiveText, positiveHandler, ButtonPositive);
-                dialog.negative = dialog.MakeButton(negativeText, negativeHandler, ButtonNegative);
+                dialog.positive = dialog.MakeButton(positiveText, positiveHandler);
+                dialog.negative = dialog.MakeButton(negativeText, negativeHandler);
                 dialog.Window.SetContent(view);
                 return dialog;
             }

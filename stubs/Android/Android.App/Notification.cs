@@ -67,54 +67,28 @@ namespace Android.App
     {
         public NotificationChannel(string id, string name, NotificationImportance importance)
         {
-            Id = id;
-            Name = name;
-            Importance = importance;
         }
-
-        public string Id { get; }
-
-        public string Name { get; }
-
-        public NotificationImportance Importance { get; }
 
         public string Description { get; set; }
     }
 
-    /// <summary>The notification system service; it keeps the channels the app creates.</summary>
+    /// <summary>The notification system service; the notifications themselves go through NotificationManagerCompat.</summary>
     public class NotificationManager : Java.Lang.Object
     {
-        public List<NotificationChannel> Channels { get; } = new List<NotificationChannel>();
-
         public void CreateNotificationChannel(NotificationChannel channel)
         {
-            lock (Channels)
-            {
-                Channels.RemoveAll(c => c.Id == channel.Id);
-                Channels.Add(channel);
-            }
         }
     }
 
     /// <summary>What a notification shows and what tapping it starts.</summary>
     public class Notification : Java.Lang.Object
     {
-        public string ChannelId { get; internal set; }
-
         public string Title { get; internal set; }
 
         public string Text { get; internal set; }
 
-        public string BigText { get; internal set; }
-
         public bool AutoCancel { get; internal set; }
 
         public PendingIntent ContentIntent { get; internal set; }
-
-        public int Defaults { get; internal set; }
-
-        public int SmallIcon { get; internal set; }
-
-        public int Color { get; internal set; }
     }
 }

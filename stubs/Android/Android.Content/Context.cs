@@ -83,20 +83,12 @@ namespace Android.Content
 
         public Intent(Context packageContext, Type type) => ComponentType = type;
 
-        public Intent(string action, Android.Net.Uri uri)
-        {
-            Action = action;
-            Data = uri;
-        }
+        public Intent(string action, Android.Net.Uri uri) => Action = action;
 
         public string Action { get; set; }
 
-        public Android.Net.Uri Data { get; }
-
         /// <summary>The activity or service class the intent starts, if it names one.</summary>
         public Type ComponentType { get; private set; }
-
-        public string Package { get; private set; }
 
         public ActivityFlags Flags { get; private set; }
 
@@ -115,11 +107,7 @@ namespace Android.Content
             return this;
         }
 
-        public Intent SetPackage(string packageName)
-        {
-            Package = packageName;
-            return this;
-        }
+        public Intent SetPackage(string packageName) => this;
 
         public Intent SetClass(Context packageContext, Type type)
         {

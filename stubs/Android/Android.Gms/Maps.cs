@@ -1,6 +1,6 @@
 // Stand-in for the Google Play services maps (Android.Gms.Maps, .Model) on the Android host: a
 // map keeps its camera, markers and lines as state and draws nothing; the host clicks it through
-// PerformMapClick and PerformMarkerClick.
+// PerformMapClick.
 using System;
 using System.Collections.Generic;
 using Android.Content;
@@ -58,43 +58,19 @@ namespace Android.Gms.Maps
             Polylines.Clear();
         }
 
-        public void PerformMapClick(LatLng point) => MapClick?.Invoke(this, new MapClickEventArgs(point));
-
-        /// <summary>True when a handler took the click.</summary>
-        public bool PerformMarkerClick(MarkerOptions marker)
-        {
-            var args = new MarkerClickEventArgs(false, marker);
-            MarkerClick?.Invoke(this, args);
-            return args.Handled;
-        }
-
-        public void PerformInfoWindowClick(MarkerOptions marker) => InfoWindowClick?.Invoke(this, new InfoWindowClickEventArgs(marker));
+        public void PerformMapClick() => MapClick?.Invoke(this, new MapClickEventArgs());
 
         public class MapClickEventArgs : EventArgs
         {
-            public MapClickEventArgs(LatLng point) => Point = point;
-
-            public LatLng Point { get; }
         }
 
         public class MarkerClickEventArgs : EventArgs
         {
-            public MarkerClickEventArgs(bool handled, MarkerOptions marker)
-            {
-                Handled = handled;
-                Marker = marker;
-            }
-
             public bool Handled { get; set; }
-
-            public MarkerOptions Marker { get; }
         }
 
         public class InfoWindowClickEventArgs : EventArgs
         {
-            public InfoWindowClickEventArgs(MarkerOptions marker) => Marker = marker;
-
-            public MarkerOptions Marker { get; }
         }
     }
 
@@ -122,23 +98,17 @@ namespace Android.Gms.Maps
         }
     }
 
-    /// <summary>A camera move that shows the bounds, with padding in pixels.</summary>
+    /// <summary>A camera move that shows the bounds.</summary>
     public class CameraUpdate : Java.Lang.Object
     {
-        internal CameraUpdate(LatLngBounds bounds, int padding)
-        {
-            Bounds = bounds;
-            Padding = padding;
-        }
+        internal CameraUpdate(LatLngBounds bounds) => Bounds = bounds;
 
         public LatLngBounds Bounds { get; }
-
-        public int Padding { get; }
     }
 
     public static class CameraUpdateFactory
     {
-        public static CameraUpdate NewLatLngBounds(LatLngBounds bounds, int padding) => new CameraUpdate(bounds, padding);
+        public static CameraUpdate NewLatLngBounds(LatLngBounds bounds, int padding) => new CameraUpdate(bounds);
     }
 
     /// <summary>A map shown by a fragment; it is ready at once.</summary>
@@ -164,16 +134,21 @@ namespace Android.Gms.Maps
 
         public GoogleMap Map { get; } = new GoogleMap();
 
-        /// <summary>Where the host's lifecycle calls have left the map.</summary>
-        public string State { get; private set; } = "new";
+        public void OnCreate(Bundle savedInstanceState)
+        {
+        }
 
-        public void OnCreate(Bundle savedInstanceState) => State = "created";
+        public void OnResume()
+        {
+        }
 
-        public void OnResume() => State = "resumed";
+        public void OnPause()
+        {
+        }
 
-        public void OnPause() => State = "paused";
-
-        public void OnDestroy() => State = "destroyed";
+        public void OnDestroy()
+        {
+        }
 
         public void GetMapAsync(IOnMapReadyCallback callback) => callback.OnMapReady(Map);
     }
@@ -209,25 +184,18 @@ namespace Android.Gms.Maps.Model
 
     public class BitmapDescriptor : Java.Lang.Object
     {
-        internal BitmapDescriptor(int resourceId) => ResourceId = resourceId;
-
-        public int ResourceId { get; }
     }
 
     public static class BitmapDescriptorFactory
     {
-        public static BitmapDescriptor FromResource(int resourceId) => new BitmapDescriptor(resourceId);
+        public static BitmapDescriptor FromResource(int resourceId) => new BitmapDescriptor();
     }
 
     public class MarkerOptions : Java.Lang.Object
     {
         public string Title { get; private set; }
 
-        public string Snippet { get; private set; }
-
         public LatLng Position { get; private set; }
-
-        public BitmapDescriptor Icon { get; private set; }
 
         public MarkerOptions SetTitle(string title)
         {
@@ -235,11 +203,7 @@ namespace Android.Gms.Maps.Model
             return this;
         }
 
-        public MarkerOptions SetSnippet(string snippet)
-        {
-            Snippet = snippet;
-            return this;
-        }
+        public MarkerOptions SetSnippet(string snippet) => this;
 
         public MarkerOptions SetPosition(LatLng latlng)
         {
@@ -247,37 +211,16 @@ namespace Android.Gms.Maps.Model
             return this;
         }
 
-        public MarkerOptions InvokeIcon(BitmapDescriptor icon)
-        {
-            Icon = icon;
-            return this;
-        }
+        public MarkerOptions InvokeIcon(BitmapDescriptor icon) => this;
     }
 
+    /// <summary>A line as the map keeps it: only how many there are is read.</summary>
     public class PolylineOptions : Java.Lang.Object
     {
-        public List<LatLng> Points { get; } = new List<LatLng>();
+        public PolylineOptions Add(LatLng point) => this;
 
-        public int Color { get; private set; }
+        public PolylineOptions InvokeColor(int color) => this;
 
-        public float Width { get; private set; } = 10;
-
-        public PolylineOptions Add(LatLng point)
-        {
-            Points.Add(point);
-            return this;
-        }
-
-        public PolylineOptions InvokeColor(int color)
-        {
-            Color = color;
-            return this;
-        }
-
-        public PolylineOptions InvokeWidth(float width)
-        {
-            Width = width;
-            return this;
-        }
+        public PolylineOptions InvokeWidth(float width) => this;
     }
 }

@@ -12,8 +12,6 @@ namespace Android.Graphics
 
         public Color(int argb) => this.argb = argb;
 
-        public byte A => (byte)(argb >> 24);
-
         public byte R => (byte)(argb >> 16);
 
         public byte G => (byte)(argb >> 8);
@@ -63,16 +61,12 @@ namespace Android.Graphics
         Bold = 1,
     }
 
-    /// <summary>A font, by the asset path it comes from (fonts are not rendered).</summary>
+    /// <summary>A font; fonts are not rendered, so their files are not read.</summary>
     public class Typeface : Java.Lang.Object
     {
-        Typeface(string path) => Path = path;
+        public static Typeface Default { get; } = new Typeface();
 
-        public string Path { get; }
-
-        public static Typeface Default { get; } = new Typeface(null);
-
-        public static Typeface CreateFromAsset(AssetManager mgr, string path) => new Typeface(path);
+        public static Typeface CreateFromAsset(AssetManager mgr, string path) => new Typeface();
     }
 
     [Flags]

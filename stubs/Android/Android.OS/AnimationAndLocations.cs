@@ -122,16 +122,6 @@ namespace Android.Locations
                 listeners.RemoveAll(l => l.Value == listener);
         }
 
-        /// <summary>The host turns a provider on or off.</summary>
-        public void SetTestProviderEnabled(string provider, bool enabled)
-        {
-            lock (listeners)
-                if (enabled)
-                    this.enabled.Add(provider);
-                else
-                    this.enabled.Remove(provider);
-        }
-
         /// <summary>The host reports a fix: each listener on the location's provider gets it.</summary>
         public void SetTestProviderLocation(string provider, Location location)
         {

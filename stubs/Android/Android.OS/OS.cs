@@ -71,11 +71,13 @@ namespace Android.OS
 
         public class WakeLock : Java.Lang.Object
         {
-            public bool IsHeld { get; private set; }
+            public void Acquire()
+            {
+            }
 
-            public void Acquire() => IsHeld = true;
-
-            public void Release() => IsHeld = false;
+            public void Release()
+            {
+            }
         }
     }
 

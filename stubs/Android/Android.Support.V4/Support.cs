@@ -111,20 +111,16 @@ namespace Android.Support.V4.App
 
         public class BigTextStyle : Style
         {
-            internal string Text { get; private set; }
-
-            public BigTextStyle BigText(string cs)
-            {
-                Text = cs;
-                return this;
-            }
+            public BigTextStyle BigText(string cs) => this;
         }
 
         public class Builder : Java.Lang.Object
         {
             readonly Notification notification = new Notification();
 
-            public Builder(Context context, string channelId) => notification.ChannelId = channelId;
+            public Builder(Context context, string channelId)
+            {
+            }
 
             public Builder SetContentTitle(string title)
             {
@@ -138,11 +134,7 @@ namespace Android.Support.V4.App
                 return this;
             }
 
-            public Builder SetStyle(Style style)
-            {
-                notification.BigText = (style as BigTextStyle)?.Text;
-                return this;
-            }
+            public Builder SetStyle(Style style) => this;
 
             public Builder SetAutoCancel(bool autoCancel)
             {
@@ -156,29 +148,15 @@ namespace Android.Support.V4.App
                 return this;
             }
 
-            public Builder SetDefaults(int defaults)
-            {
-                notification.Defaults = defaults;
-                return this;
-            }
+            public Builder SetDefaults(int defaults) => this;
 
-            public Builder SetSmallIcon(int icon)
-            {
-                notification.SmallIcon = icon;
-                return this;
-            }
+            public Builder SetSmallIcon(int icon) => this;
 
-            public Builder SetColor(int argb)
-            {
-                notification.Color = argb;
-                return this;
-            }
+            public Builder SetColor(int argb) => this;
 
             public Notification Build() => new Notification
             {
-                ChannelId = notification.ChannelId, Title = notification.Title, Text = notification.Text,
-                BigText = notification.BigText, AutoCancel = notification.AutoCancel, ContentIntent = notification.ContentIntent,
-                Defaults = notification.Defaults, SmallIcon = notification.SmallIcon, Color = notification.Color,
+                Title = notification.Title, Text = notification.Text, AutoCancel = notification.AutoCancel, ContentIntent = notification.ContentIntent,
             };
         }
     }

@@ -1,7 +1,6 @@
 // Stand-in for the Android host: Android.Text, Android.Text.Method and Android.Text.Style.
-// Styled text keeps its characters and spans; nothing is rendered.
+// Styled text keeps its characters; a span must lie within them, and is not rendered.
 using System;
-using System.Collections.Generic;
 using System.Net;
 using System.Text.RegularExpressions;
 using Android.Graphics;
@@ -24,14 +23,10 @@ namespace Android.Text
 
         public SpannableStringBuilder(string text) => this.text = text ?? "";
 
-        /// <summary>The styles laid over the text: span, start, end.</summary>
-        public List<Tuple<Java.Lang.Object, int, int>> Spans { get; } = new List<Tuple<Java.Lang.Object, int, int>>();
-
         public void SetSpan(Java.Lang.Object what, int start, int end, SpanTypes flags)
         {
             if (start < 0 || end > text.Length || start > end)
                 throw new IndexOutOfRangeException($"setSpan ({start} ... {end}) ends beyond length {text.Length}");
-            Spans.Add(Tuple.Create(what, start, end));
         }
 
         public override string ToString() => text;
@@ -78,21 +73,6 @@ namespace Android.Text
 
     public class TextChangedEventArgs : EventArgs
     {
-        public TextChangedEventArgs(string text, int start, int beforeCount, int afterCount)
-        {
-            Text = text;
-            Start = start;
-            BeforeCount = beforeCount;
-            AfterCount = afterCount;
-        }
-
-        public string Text { get; }
-
-        public int Start { get; }
-
-        public int BeforeCount { get; }
-
-        public int AfterCount { get; }
     }
 
     public class AfterTextChangedEventArgs : EventArgs
@@ -125,35 +105,29 @@ namespace Android.Text.Style
 
     public class RelativeSizeSpan : Java.Lang.Object
     {
-        public RelativeSizeSpan(float proportion) => SizeChange = proportion;
-
-        public float SizeChange { get; }
+        public RelativeSizeSpan(float proportion)
+        {
+        }
     }
 
     public class StyleSpan : Java.Lang.Object
     {
-        public StyleSpan(TypefaceStyle style) => Style = style;
-
-        public TypefaceStyle Style { get; }
+        public StyleSpan(TypefaceStyle style)
+        {
+        }
     }
 
     public class AbsoluteSizeSpan : Java.Lang.Object
     {
         public AbsoluteSizeSpan(int size, bool dip)
         {
-            Size = size;
-            Dip = dip;
         }
-
-        public int Size { get; }
-
-        public bool Dip { get; }
     }
 
     public class ForegroundColorSpan : Java.Lang.Object
     {
-        public ForegroundColorSpan(Color color) => ForegroundColor = color;
-
-        public int ForegroundColor { get; }
+        public ForegroundColorSpan(Color color)
+        {
+        }
     }
 }

@@ -25,7 +25,6 @@ namespace Android.Views
         static int lastGeneratedId;
         ViewTreeObserver viewTreeObserver;
         View focused;
-        int measuredWidth, measuredHeight;
 
         public View(Context context) => Context = context;
 
@@ -57,8 +56,6 @@ namespace Android.Views
 
         public bool FocusableInTouchMode { get; set; }
 
-        public Java.Lang.Object Tag { get; set; }
-
         public ViewGroup Parent { get; internal set; }
 
         public ViewGroup.LayoutParams LayoutParameters { get; set; }
@@ -70,10 +67,6 @@ namespace Android.Views
         public int Width { get; private set; }
 
         public int Height { get; private set; }
-
-        public int MeasuredWidth => measuredWidth;
-
-        public int MeasuredHeight => measuredHeight;
 
         public int ScrollX { get; private set; }
 
@@ -127,8 +120,6 @@ namespace Android.Views
                 PerformClick();
             return Clickable;
         }
-
-        public bool IsFocused => Root.focused == this;
 
         /// <summary>Gives this view the focus of its tree; the view that had it loses it first.</summary>
         public bool RequestFocus()
@@ -204,13 +195,8 @@ namespace Android.Views
         /// <summary>Measures the view, as the host's layout pass does before Layout.</summary>
         public void Measure(int widthMeasureSpec, int heightMeasureSpec) => OnMeasure(widthMeasureSpec, heightMeasureSpec);
 
-        protected virtual void OnMeasure(int widthMeasureSpec, int heightMeasureSpec) =>
-            SetMeasuredDimension(MeasureSpec.GetSize(widthMeasureSpec), MeasureSpec.GetSize(heightMeasureSpec));
-
-        protected void SetMeasuredDimension(int measuredWidth, int measuredHeight)
+        protected virtual void OnMeasure(int widthMeasureSpec, int heightMeasureSpec)
         {
-            this.measuredWidth = measuredWidth;
-            this.measuredHeight = measuredHeight;
         }
 
         /// <summary>Places the view in its parent and lays out its content.</summary>
@@ -465,14 +451,11 @@ namespace Android.Views
 
             public int RightMargin { get; set; }
 
-            public int BottomMargin { get; set; }
-
             public void SetMargins(int left, int top, int right, int bottom)
             {
                 LeftMargin = left;
                 TopMargin = top;
                 RightMargin = right;
-                BottomMargin = bottom;
             }
         }
     }

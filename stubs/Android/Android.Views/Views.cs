@@ -49,9 +49,9 @@ namespace Android.Views
                 Decor.AddView(content);
         }
 
-        public WindowManagerFlags Flags { get; private set; } = WindowManagerFlags.DimBehind;
-
-        public void ClearFlags(WindowManagerFlags flags) => Flags &= ~flags;
+        public void ClearFlags(WindowManagerFlags flags)
+        {
+        }
     }
 
     [Flags]
@@ -88,7 +88,7 @@ namespace Android.Views
 
     public sealed class MotionEvent : Java.Lang.Object
     {
-        float x, y;
+        float x;
 
         public MotionEventActions Action { get; private set; }
 
@@ -98,10 +98,8 @@ namespace Android.Views
 
         public float GetX() => x;
 
-        public float GetY() => y;
-
         public static MotionEvent Obtain(long downTime, long eventTime, MotionEventActions action, float x, float y, MetaKeyStates metaState) =>
-            new MotionEvent { DownTime = downTime, EventTime = eventTime, Action = action, x = x, y = y };
+            new MotionEvent { DownTime = downTime, EventTime = eventTime, Action = action, x = x };
     }
 
     /// <summary>Velocity from the first and last movement added, in pixels per the given units of milliseconds.</summary>
@@ -206,13 +204,10 @@ namespace Android.Webkit
 
         public WebSettings Settings { get; } = new WebSettings();
 
-        public string BaseUrl { get; private set; }
-
         public string Data { get; private set; }
 
         public void LoadDataWithBaseURL(string baseUrl, string data, string mimeType, string encoding, string historyUrl)
         {
-            BaseUrl = baseUrl;
             Data = data;
         }
     }

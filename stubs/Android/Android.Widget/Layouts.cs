@@ -37,9 +37,9 @@ namespace Android.Widget
 
         public float WeightSum { get; set; } = -1;
 
-        public GravityFlags Gravity { get; private set; }
-
-        public void SetGravity(GravityFlags gravity) => Gravity = gravity;
+        public void SetGravity(GravityFlags gravity)
+        {
+        }
 
         protected override ViewGroup.LayoutParams GenerateDefaultLayoutParams() =>
             Orientation == Orientation.Horizontal
@@ -52,9 +52,9 @@ namespace Android.Widget
             {
             }
 
-            public LayoutParams(int width, int height, float weight) : base(width, height) => Weight = weight;
-
-            public float Weight { get; set; }
+            public LayoutParams(int width, int height, float weight) : base(width, height)
+            {
+            }
         }
     }
 
@@ -132,7 +132,7 @@ namespace Android.Widget
         void SetCheckedId(int id)
         {
             checkedId = id;
-            CheckedChange?.Invoke(this, new CheckedChangeEventArgs(id));
+            CheckedChange?.Invoke(this, new CheckedChangeEventArgs());
         }
 
         public new class LayoutParams : LinearLayout.LayoutParams
@@ -148,9 +148,6 @@ namespace Android.Widget
 
         public class CheckedChangeEventArgs : EventArgs
         {
-            public CheckedChangeEventArgs(int checkedId) => CheckedId = checkedId;
-
-            public int CheckedId { get; }
         }
     }
 
@@ -182,9 +179,9 @@ namespace Android.Widget
             {
             }
 
-            public List<LayoutRules> Rules { get; } = new List<LayoutRules>();
-
-            public void AddRule(LayoutRules verb) => Rules.Add(verb);
+            public void AddRule(LayoutRules verb)
+            {
+            }
         }
     }
 

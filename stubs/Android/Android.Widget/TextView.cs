@@ -45,7 +45,7 @@ namespace Android.Widget
                 foreach (var filter in filters)
                     source = filter.FilterFormatted(source, 0, source.ToString().Length, new SpannableStringBuilder(""), 0, 0) ?? source;
                 text = source.ToString();
-                TextChanged?.Invoke(this, new TextChangedEventArgs(text, 0, 0, text.Length));
+                TextChanged?.Invoke(this, new TextChangedEventArgs());
                 AfterTextChanged?.Invoke(this, new AfterTextChangedEventArgs());
             }
         }
@@ -75,15 +75,15 @@ namespace Android.Widget
             set => Paint.TextSize = value;
         }
 
-        public int CurrentTextColor { get; private set; } = Color.Black;
-
         public event EventHandler<TextChangedEventArgs> TextChanged;
 
         public event EventHandler<AfterTextChangedEventArgs> AfterTextChanged;
 
         public event EventHandler<EditorActionEventArgs> EditorAction;
 
-        public void SetTextColor(Color color) => CurrentTextColor = color;
+        public void SetTextColor(Color color)
+        {
+        }
 
         public void SetTextSize(ComplexUnitType unit, float size) =>
             Paint.TextSize = unit == ComplexUnitType.Px ? size : size * HostHooks.Current.Density;
@@ -104,25 +104,9 @@ namespace Android.Widget
 
         public void SetFilters(IInputFilter[] filters) => this.filters = filters ?? new IInputFilter[0];
 
-        /// <summary>The keyboard's action key (Done, Next...), as the host presses it.</summary>
-        public bool OnEditorAction(int actionCode)
-        {
-            var args = new EditorActionEventArgs(false, actionCode);
-            EditorAction?.Invoke(this, args);
-            return args.Handled;
-        }
-
         public class EditorActionEventArgs : EventArgs
         {
-            public EditorActionEventArgs(bool handled, int actionId)
-            {
-                Handled = handled;
-                ActionId = actionId;
-            }
-
             public bool Handled { get; set; }
-
-            public int ActionId { get; }
         }
     }
 
@@ -141,9 +125,9 @@ namespace Android.Widget
         {
         }
 
-        public int SelectionStart { get; private set; }
-
-        public void SetSelection(int index) => SelectionStart = index;
+        public void SetSelection(int index)
+        {
+        }
     }
 
     public class Button : TextView
@@ -263,10 +247,9 @@ namespace Android.Widget
         {
         }
 
-        /// <summary>The drawable shown, by resource id.</summary>
-        public int ImageResource { get; private set; }
-
-        public void SetImageResource(int resId) => ImageResource = resId;
+        public void SetImageResource(int resId)
+        {
+        }
 
         public void SetColorFilter(Color color)
         {
@@ -304,10 +287,8 @@ namespace Android.Widget
     {
         public string Text { get; private set; }
 
-        public ToastLength Duration { get; private set; }
-
         public static Toast MakeText(Context context, string text, ToastLength duration) =>
-            new Toast { Text = text, Duration = duration };
+            new Toast { Text = text };
 
         public void Show()
         {

@@ -17,7 +17,6 @@ using Android.App;
 using Android.Content;
 using Android.Content.PM;
 using Android.Gms.Maps;
-using Android.Gms.Maps.Model;
 using Android.Graphics;
 using Android.Runtime;
 using Android.Support.V4.App;
@@ -164,7 +163,7 @@ namespace Stubs.Android
         public void TapMap(string id)
         {
             var map = (SupportMapFragment)((FragmentActivity)Activity).SupportFragmentManager.FindFragmentById(app.Id("Id", id));
-            Do(() => map.Map.PerformMapClick(new LatLng(0, 0)));
+            Do(() => map.Map.PerformMapClick());
         }
 
         /// <summary>Picks the spinner's item, taps the list's row (headers counted), or taps the radio group's button at the position.</summary>
@@ -474,7 +473,6 @@ namespace Stubs.Android
 
         public override void StartActivity(Context from, Intent intent)
         {
-            base.StartActivity(from, intent);
             if (intent.ComponentType != null && typeof(Activity).IsAssignableFrom(intent.ComponentType))
                 Post(() => Launch(intent));
         }

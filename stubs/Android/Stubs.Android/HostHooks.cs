@@ -1,7 +1,7 @@
 // Stand-in for the Android host: the hooks through which the host runtime does the host's
-// work, and the records it reads (preferences, dialogs, toasts, notifications, receivers,
-// started intents). With no runtime hooked in the defaults below apply: the main thread is the
-// caller's, nothing is inflated or started, resources are not found, permissions are denied;
+// work, and the records it reads (preferences, dialogs, toasts, notifications, receivers). With
+// no runtime hooked in the defaults below apply: the main thread is the caller's, nothing is
+// inflated or started, resources are not found, permissions are denied;
 // the app's Resource.UpdateIdValues and its MainLauncher activity are found among the loaded types.
 using System;
 using System.Collections.Generic;
@@ -43,11 +43,6 @@ namespace Stubs.Android
         /// <summary>The broadcast receivers registered, with their filters.</summary>
         public readonly List<KeyValuePair<BroadcastReceiver, IntentFilter>> Receivers = new List<KeyValuePair<BroadcastReceiver, IntentFilter>>();
 
-        /// <summary>Every intent passed to StartActivity and StartService, oldest first.</summary>
-        public readonly List<Intent> StartedActivities = new List<Intent>();
-
-        public readonly List<Intent> StartedServices = new List<Intent>();
-
         readonly Dictionary<string, Java.Lang.Object> systemServices = new Dictionary<string, Java.Lang.Object>();
 
         public string PackageName = "velnotor.mobile.triplogic";
@@ -68,17 +63,14 @@ namespace Stubs.Android
         /// <summary>Runs the action on the main thread: Activity.RunOnUiThread.</summary>
         public virtual void RunOnUiThread(Action action) => action();
 
-        /// <summary>Context.StartActivity: the runtime starts intent.ComponentType, or the external app for the action.</summary>
+        /// <summary>Context.StartActivity: the runtime starts intent.ComponentType; an external app for the action is not there.</summary>
         public virtual void StartActivity(Context from, Intent intent)
         {
-            lock (StartedActivities)
-                StartedActivities.Add(intent);
         }
 
+        /// <summary>Context.StartService: no service is started.</summary>
         public virtual void StartService(Context from, Intent intent)
         {
-            lock (StartedServices)
-                StartedServices.Add(intent);
         }
 
         /// <summary>Activity.Finish, after IsFinishing is set: the runtime pauses and destroys it.</summary>

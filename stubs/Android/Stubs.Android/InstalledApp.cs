@@ -106,7 +106,7 @@ namespace Stubs.Android
         {
             var view = element.Name.LocalName == "fragment"
                 ? Fragment((FragmentActivity)context, element)
-                : (View)Activator.CreateInstance(ViewType(element.Name.LocalName), context, new LayoutAttributes(element));
+                : (View)Activator.CreateInstance(ViewType(element.Name.LocalName), context, new LayoutAttributes());
             foreach (var attribute in element.Attributes().Where(a => a.Name.Namespace == android))
                 Apply(view, attribute.Name.LocalName, attribute.Value);
             if (parent != null)
@@ -114,8 +114,6 @@ namespace Stubs.Android
                 var layoutParams = parent.LayoutParamsForChild();
                 layoutParams.Width = Size((string)element.Attribute(android + "layout_width"), layoutParams.Width);
                 layoutParams.Height = Size((string)element.Attribute(android + "layout_height"), layoutParams.Height);
-                if (layoutParams is LinearLayout.LayoutParams linear && element.Attribute(android + "layout_weight") is XAttribute weight)
-                    linear.Weight = float.Parse(weight.Value, System.Globalization.CultureInfo.InvariantCulture);
                 view.LayoutParameters = layoutParams;
             }
             if (view is ViewGroup group)
@@ -201,12 +199,9 @@ namespace Stubs.Android
                 ?? throw new TypeLoadException($"No class {name} is loaded");
         }
 
-        /// <summary>A layout element's attributes, as a view's constructor gets them.</summary>
+        /// <summary>A layout element's attributes, as a view's constructor gets them; the views read none of them.</summary>
         sealed class LayoutAttributes : Java.Lang.Object, IAttributeSet
         {
-            public LayoutAttributes(XElement element) => Element = element;
-
-            public XElement Element { get; }
         }
     }
 }

@@ -7,9 +7,8 @@ namespace Xamarin.Essentials
 {
     public static class Platform
     {
-        /// <summary>The activity Essentials works for, as the app last set it.</summary>
-        public static Activity CurrentActivity { get; private set; }
-
-        public static void Init(Activity activity, Bundle bundle) => CurrentActivity = activity;
+        public static void Init(Activity activity, Bundle bundle)
+        {
+        }
     }
 }
