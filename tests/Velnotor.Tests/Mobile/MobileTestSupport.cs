@@ -27,7 +27,7 @@ namespace Velnotor.Tests.Mobile
         };
     }
 
-    /// <summary>Tests that change the app's process-wide settings (units, environment, user agent) run one at a time.</summary>
+    /// <summary>Tests that change or share the app's process-wide state (units, environment, user agent, the Android host and its secure storage) run one at a time.</summary>
     [CollectionDefinition("Mobile statics", DisableParallelization = true)]
     public class MobileStatics { }
 

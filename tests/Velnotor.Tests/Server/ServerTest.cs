@@ -10,17 +10,11 @@ using Driver = Velnotor.Mobile.Common.Models.Driver;
 namespace Velnotor.Tests.Server
 {
     /// <summary>
-    /// The server tests share ServiceStack's and the app's process-wide state (secure storage, the
-    /// token refresh flag): they run one at a time.
-    /// </summary>
-    [CollectionDefinition("Server", DisableParallelization = true)]
-    public class ServerCollection { }
-
-    /// <summary>
     /// Each test gets its own API server stand-in holding driver Joe of company Acme, with one
-    /// connected car, and the app's services pointed at it, behind the licence check.
+    /// connected car, and the app's services pointed at it, behind the licence check. The tests
+    /// share the app's process-wide state (user agent, secure storage, the token refresh flag).
     /// </summary>
-    [Collection("Server")]
+    [Collection("Mobile statics")]
     public abstract class ServerTest : IDisposable
     {
         protected readonly ApiServer Server = new ApiServer("app", "s3cret");
