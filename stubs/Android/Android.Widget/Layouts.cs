@@ -58,10 +58,14 @@ namespace Android.Widget
         }
     }
 
+    /// <summary>
+    /// Keeps at most one of its radio buttons checked: the one last checked, by a tap, by Check or
+    /// by being added checked. A button that the app unchecks itself leaves the group as it is.
+    /// </summary>
     public class RadioGroup : LinearLayout
     {
         int checkedId = NoId;
-        bool protectFromCheckedChange;
+        bool switching;
 
         public RadioGroup(Context context) : base(context) => Orientation = Orientation.Vertical;
 
@@ -76,61 +80,42 @@ namespace Android.Widget
 
         public event EventHandler<CheckedChangeEventArgs> CheckedChange;
 
-        /// <summary>A checked button added to the group becomes the checked one.</summary>
         public override void AddView(View child, int index, ViewGroup.LayoutParams @params)
         {
+            base.AddView(child, index, @params);
             if (child is RadioButton button)
             {
+                button.CheckedForGroup = ButtonChanged;
                 if (button.Checked)
-                {
-                    protectFromCheckedChange = true;
-                    if (checkedId != NoId)
-                        SetCheckedStateForView(checkedId, false);
-                    protectFromCheckedChange = false;
-                    SetCheckedId(button.Id);
-                }
-                button.OnCheckedChangeWidget = ChildCheckedChanged;
+                    Switch(button.Id);
             }
-            base.AddView(child, index, @params);
         }
 
+        /// <summary>Checks the button with the id (-1: none); the one already checked is left as it is.</summary>
         public virtual void Check(int id)
         {
-            if (id != NoId && id == checkedId)
-                return;
-            if (checkedId != NoId)
-                SetCheckedStateForView(checkedId, false);
-            if (id != NoId)
-                SetCheckedStateForView(id, true);
-            SetCheckedId(id);
+            if (id == NoId || id != checkedId)
+                Switch(id);
         }
 
         protected override ViewGroup.LayoutParams GenerateDefaultLayoutParams() =>
             new LayoutParams(LayoutParams.WrapContent, LayoutParams.WrapContent);
 
-        void ChildCheckedChanged(CompoundButton button)
+        void ButtonChanged(CompoundButton button)
         {
-            if (protectFromCheckedChange)
-                return;
-            protectFromCheckedChange = true;
-            if (checkedId != NoId)
-                SetCheckedStateForView(checkedId, false);
-            protectFromCheckedChange = false;
-            SetCheckedId(button.Id);
+            if (!switching && button.Checked)
+                Switch(button.Id);
         }
 
-        void SetCheckedStateForView(int viewId, bool isChecked)
+        /// <summary>Unchecks the button that was checked, checks the one with the id, and raises CheckedChange.</summary>
+        void Switch(int id)
         {
-            if (FindViewById(viewId) is RadioButton button)
-            {
-                protectFromCheckedChange = true;
-                button.Checked = isChecked;
-                protectFromCheckedChange = false;
-            }
-        }
-
-        void SetCheckedId(int id)
-        {
+            switching = true;
+            if (checkedId != NoId && checkedId != id && FindViewById(checkedId) is RadioButton previous)
+                previous.Checked = false;
+            if (id != NoId && FindViewById(id) is RadioButton next)
+                next.Checked = true;
+            switching = false;
             checkedId = id;
             CheckedChange?.Invoke(this, new CheckedChangeEventArgs());
         }

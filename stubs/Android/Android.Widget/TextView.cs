@@ -174,14 +174,14 @@ namespace Android.Widget
                     return;
                 isChecked = value;
                 CheckedChange?.Invoke(this, new CheckedChangeEventArgs(value));
-                OnCheckedChangeWidget?.Invoke(this);
+                CheckedForGroup?.Invoke(this);
             }
         }
 
         public event EventHandler<CheckedChangeEventArgs> CheckedChange;
 
-        /// <summary>The radio group's tracker of its buttons.</summary>
-        internal Action<CompoundButton> OnCheckedChangeWidget;
+        /// <summary>How the radio group that holds the button hears that it changed.</summary>
+        internal Action<CompoundButton> CheckedForGroup;
 
         public virtual void Toggle() => Checked = !Checked;
 
