@@ -184,6 +184,21 @@ namespace Velnotor.Tests.App
             Assert.Equal(new[] { "t2" }, app.Server.Accounts[0].PushTokens);
         }
 
+        [Fact]
+        public void ErasedCredentialsLeaveNoRefreshToken()
+        {
+            using var device = AppTest.Install();
+            var store = new CredentialStore(new AndroidDataStore(), "");
+            store.SaveUsername("joe");
+            store.SaveRefreshToken("r1");
+            Assert.True(store.EncryptedCredentialsAvailable);
+
+            store.EraseCredentials();
+
+            Assert.Null(store.GetRefreshToken());
+            Assert.False(store.EncryptedCredentialsAvailable);
+        }
+
         static Device DemoDashboard()
         {
             var device = AppTest.Install();
