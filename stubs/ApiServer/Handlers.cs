@@ -177,8 +177,11 @@ namespace Stubs.ApiServer
                     case TripChangedProperty.Purpose: trip.Purpose = r.Purpose; break;
                     case TripChangedProperty.Contact: trip.Contact = r.Contact; break;
                     case TripChangedProperty.Approved:
-                        trip.ApprovalState = trip.ApprovalState ?? new ApprovalState();
-                        trip.ApprovalState.Approved = r.ApprovalState?.Approved == true;
+                        trip.ApprovalState = new ApprovalState
+                        {
+                            Approved = r.ApprovalState?.Approved == true,
+                            ApprovalLevel = r.ApprovalState?.ApprovalLevel
+                        };
                         break;
                 }
             }

@@ -117,12 +117,14 @@ namespace Stubs.Android
             });
         }
 
-        /// <summary>Focuses the text field and puts the text in it.</summary>
+        /// <summary>Focuses the text field and puts the text in it; a disabled field takes no typing.</summary>
         public void Type(string id, string text)
         {
             var view = (TextView)Find(id);
             Do(() =>
             {
+                if (!view.Enabled)
+                    return;
                 view.RequestFocus();
                 view.Text = text;
             });
