@@ -177,11 +177,7 @@ namespace Stubs.ApiServer
                     case TripChangedProperty.Purpose: trip.Purpose = r.Purpose; break;
                     case TripChangedProperty.Contact: trip.Contact = r.Contact; break;
                     case TripChangedProperty.Approved:
-                        trip.ApprovalState = new ApprovalState
-                        {
-                            Approved = r.ApprovalState?.Approved == true,
-                            ApprovalLevel = r.ApprovalState?.ApprovalLevel
-                        };
+                        trip.ApprovalState = r.ApprovalState ?? new ApprovalState();
                         break;
                 }
             }

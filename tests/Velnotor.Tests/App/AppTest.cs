@@ -16,6 +16,18 @@ namespace Velnotor.Tests.App
             ApplicationState.Reset();
             return new Device();
         }
+
+        /// <summary>Starts the app (on a fresh install if no device is given) and signs the user of company acme in with password pw.</summary>
+        public static Device SignIn(Device device = null, string username = "joe")
+        {
+            device ??= Install();
+            device.Start();
+            device.Type("txtCompany", "acme");
+            device.Type("txtUsername", username);
+            device.Type("txtPassword", "pw");
+            device.Tap("btnLogin");
+            return device;
+        }
     }
 
     /// <summary>

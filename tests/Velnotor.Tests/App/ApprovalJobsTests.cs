@@ -29,12 +29,7 @@ namespace Velnotor.Tests.App
             app.Server.Accounts.Add(joe);
             app.Server.TripTypes.AddRange(new[] { new TripType { Id = 1, Name = "Private" }, new TripType { Id = 3, Name = "Business" } });
             app.Server.ApprovalLevels.Add(new ApprovalLevel { Name = "Manager", Level = 2 });
-            device = AppTest.Install();
-            device.Start();
-            device.Type("txtCompany", "acme");
-            device.Type("txtUsername", "joe");
-            device.Type("txtPassword", "pw");
-            device.Tap("btnLogin");
+            device = AppTest.SignIn();
         }
 
         [Fact]

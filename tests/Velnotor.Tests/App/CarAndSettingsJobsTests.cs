@@ -183,12 +183,7 @@ namespace Velnotor.Tests.App
             server.Server.TripTypes.AddRange(new[] { new TripType { Id = 1, Name = "Private" }, new TripType { Id = 3, Name = "Business" } });
             var ann = new Account { Company = "acme", Username = "ann", Password = "pw", Driver = new Driver { Id = 7, DefaulTripTypeId = 1, DefaultTripTypeEnabled = true } };
             server.Server.Accounts.Add(ann);
-            using var device = AppTest.Install();
-            device.Start();
-            device.Type("txtCompany", "acme");
-            device.Type("txtUsername", "ann");
-            device.Type("txtPassword", "pw");
-            device.Tap("btnLogin");
+            using var device = AppTest.SignIn(username: "ann");
             // Ann has no car: the trip list, and its side menu.
             device.Tap("BarButtonBack");
             device.Tap("viewHome_btnSettings");

@@ -94,7 +94,7 @@ namespace Velnotor.Tests.App
         {
             using var app = new AppServer();
             var car = SignedInCar(app.Server);
-            using var device = SignIn();
+            using var device = AppTest.SignIn();
             device.Tap("MileageContainer");
 
             // The field's input filter drops an edit with letters whole.
@@ -114,7 +114,7 @@ namespace Velnotor.Tests.App
         {
             using var app = new AppServer();
             SignedInCar(app.Server);
-            using var device = SignIn();
+            using var device = AppTest.SignIn();
 
             app.Server.DownForMaintenance = true;
             device.Tap("btnRefresh");
@@ -151,7 +151,7 @@ namespace Velnotor.Tests.App
         {
             using var app = new AppServer();
             SignedInCar(app.Server);
-            using var device = SignIn();
+            using var device = AppTest.SignIn();
 
             device.Check("cbStealthMode", true);
             Assert.Contains("ProgressBar #pbStealthMode", device.Screen());
@@ -174,7 +174,7 @@ namespace Velnotor.Tests.App
             // Firebase hands the token to a process that has just started.
             typeof(BaseFcmIntentService).GetField("dataStore", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, new AndroidDataStore());
             device.RefreshPushToken("t1");
-            using (device = SignIn(device))
+            using (device = AppTest.SignIn(device))
             {
                 device.RefreshPushToken("t2");
                 device.Tap("BarButtonBack");
@@ -217,18 +217,6 @@ namespace Velnotor.Tests.App
             server.Accounts.Add(joe);
             server.TripTypes.AddRange(new[] { new TripType { Id = 1, Name = "Private" }, new TripType { Id = 3, Name = "Business" } });
             return car;
-        }
-
-        /// <summary>Starts the app and signs Joe in on the sign-in screen: the dashboard shows.</summary>
-        static Device SignIn(Device device = null)
-        {
-            device ??= AppTest.Install();
-            device.Start();
-            device.Type("txtCompany", "acme");
-            device.Type("txtUsername", "joe");
-            device.Type("txtPassword", "pw");
-            device.Tap("btnLogin");
-            return device;
         }
     }
 }

@@ -108,12 +108,7 @@ namespace Velnotor.Tests.App
             joe.Trips.Add(new Trip { Id = 1, StartTimestamp = start, EndTimestamp = start.AddMinutes(30), TripTypeId = 3, Length = 40, LastModified = "v1", ApprovalState = new ApprovalState() });
             app.Server.Accounts.Add(joe);
             app.Server.TripTypes.AddRange(new[] { new TripType { Id = 1, Name = "Private" }, new TripType { Id = 3, Name = "Business" } });
-            using var device = AppTest.Install();
-            device.Start();
-            device.Type("txtCompany", "acme");
-            device.Type("txtUsername", "joe");
-            device.Type("txtPassword", "pw");
-            device.Tap("btnLogin");
+            using var device = AppTest.SignIn();
             device.PickRow("listView", 2);
             Assert.Contains("ImageButton #btnPickRemarkFromList\n", device.Screen());
 
