@@ -11,10 +11,12 @@ namespace Velnotor.API.Security.Client
 
 				var tcs = new TaskCompletionSource<string>();
 				 
-				// Subscribed before the upload starts, so completion cannot be missed. A new
-				// handler is added on every call.
-				webClient.UploadStringCompleted += (s, e) => 
+				// Subscribed before the upload starts, so completion cannot be missed. Each call's
+				// handler removes itself when it fires.
+				UploadStringCompletedEventHandler handler = null;
+				handler = (s, e) => 
 				{
+					webClient.UploadStringCompleted -= handler;
 					if (e.Error != null)
 						tcs.SetException(e.Error);
 					else
@@ -24,10 +26,11 @@ namespace Velnotor.API.Security.Client
 				 
 				 
 
+				webClient.UploadStringCompleted += handler;
 				await Task.Run(() => webClient.UploadStringAsync(new Uri(uri), data));
 		 		 
-				// Blocks until the completed event sets a result or an exception.
-				return tcs.Task.Result;
+				// Waits asynchronously until the completed event sets a result or an exception.
+				return await tcs.Task;
 		 
 		}
 	}
