@@ -300,8 +300,9 @@ namespace Velnotor.Mobile.Common.Android.Activities
 				if (upButton != null)
 				{
 					upButton.SetImageResource(value ? MenuButtonDrawableId : BackButtonDrawableId);
-					// The handler is added again on every set, so setting this property twice
-					// makes one press run the handler twice.
+					// The handler is removed before it is added, so it stays attached once however
+					// often this property is set.
+					upButton.Click -= BackMenuButtonPressed;
 					upButton.Click += BackMenuButtonPressed;
 				}
 
