@@ -85,6 +85,7 @@ namespace Velnotor.Mobile.Common.Android.Util
                         {
                             if (offsetOrg == 0) //Toggled
                             {
+                                SetOffset(0);
                                 onClick();
                             }
                             else
