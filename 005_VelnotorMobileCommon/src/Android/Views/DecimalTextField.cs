@@ -40,11 +40,11 @@ namespace Velnotor.Mobile.Common.Android.Views
 		/// <param name="d">Amount of decimals (must be >= 0)</param>
 		public void SetMaxDecimals(int d)
 		{
-			// Each call appends another filter to the existing ones, so calling it twice keeps
-			// both limits.
+			// Each call replaces any previous decimal filter, so only the latest limit applies.
 			maxDecimals = d;
 			var filters = new List<IInputFilter>();
 			filters.AddRange(GetFilters());
+			filters.RemoveAll(f => f is DecimalDigitsInputFilter);
 			filters.Add(new DecimalDigitsInputFilter(d));
 			SetFilters(filters.ToArray());
 		}
