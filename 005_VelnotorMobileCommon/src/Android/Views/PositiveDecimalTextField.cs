@@ -40,9 +40,10 @@ namespace Velnotor.Mobile.Common.Android.Views
         {
             maxDecimals = d;
             var filters = new List<IInputFilter>();
-            // The existing filters are kept, but each call adds one more decimal filter, and the
-            // earlier ones stay in place.
+            // The existing filters are kept, except that any earlier decimal filter is replaced by
+            // the new one.
             filters.AddRange(GetFilters());
+            filters.RemoveAll(f => f is DecimalDigitsInputFilter);
             filters.Add(new DecimalDigitsInputFilter(d));
             SetFilters(filters.ToArray());
         }
