@@ -38,9 +38,9 @@ namespace Velnotor.Mobile.Common.Crypto
 
 			string decryptedText = Cryptographer.Encoding.GetString(decryptedBytes, 0, decryptedBytes.Length);
 			
-			int padIndex = decryptedText.IndexOf(PadChar);
+			int padIndex = decryptedText.TrimEnd(PadChar).Length;
 
-			return padIndex == -1 ? decryptedText : decryptedText.Remove(padIndex);
+			return padIndex == decryptedText.Length ? decryptedText : decryptedText.Remove(padIndex);
 		}
 
 		private byte[] InMemoryCrypt(byte[] data, ICryptoTransform transform) {
