@@ -65,7 +65,7 @@ namespace Velnotor.Mobile.Common.DataAccess
             RefreshToken = refreshToken;
             // The memory copy is updated first, so a failed save still leaves the session using
             // the new tokens.
-            CredentialStore.SaveRefreshToken(refreshToken);
+            CredentialStore?.SaveRefreshToken(refreshToken);
         }
 
         /// <summary>

@@ -150,7 +150,7 @@ namespace Velnotor.Mobile.Common.DataAccess.SylavoAPI
                         CommonLogger.Log("Requesting new tokens...");
                         lock (LockObject)
                         {
-                            TokenPair pair = this.RequestTokens(session.CredentialStore.GetRefreshToken());
+                            TokenPair pair = this.RequestTokens(session.CredentialStore == null ? session.RefreshToken : session.CredentialStore.GetRefreshToken());
                             session.UpdateTokens(pair.Access, pair.Refresh);
                             CommonLogger.Log("Tokens succesfully requested.");
                             return true;
