@@ -332,6 +332,15 @@ namespace Velnotor.Mobile.Common.DataAccess.SylavoAPI
 
                 return true;
             }
+            catch (WebServiceException e)
+            {
+                if (e.StatusCode == 400)
+                {
+                    throw new CredentialsInvalidException("E-mail address or company name invalid", e);
+                }
+
+                throw new ServerConnectionException("Could not connect to server", e);
+            }
             catch (WebException we)
             {
                 // Response is null for failures with no HTTP response. Status is checked first in
@@ -345,10 +354,6 @@ namespace Velnotor.Mobile.Common.DataAccess.SylavoAPI
                 }
 
                 throw new ServerConnectionException("Could not connect to server", we);
-            }
-            catch (WebServiceException e) when (e.StatusCode == 400)
-            {
-                throw new CredentialsInvalidException("E-mail address or company name invalid", e);
             }
         }
 
