@@ -114,8 +114,8 @@ namespace Velnotor.Mobile.Common.DataAccess.SylavoAPI
             catch (WebException ex)
             {
                 // A raw 401 is turned into a WebServiceException so it goes through the same
-                // session refresh as the catch below. Any other WebException is caught and
-                // swallowed here.
+                // session refresh as the catch below. Any other WebException is rethrown to
+                // the caller.
                 if (ex.Status == WebExceptionStatus.ProtocolError && (int)((HttpWebResponse)ex.Response).StatusCode == 401)
                 {
                     WebServiceException test = new WebServiceException() { StatusCode = 401 };
@@ -127,6 +127,8 @@ namespace Velnotor.Mobile.Common.DataAccess.SylavoAPI
                     else
                         throw;
                 }
+                else
+                    throw;
             }
 			catch (WebServiceException ex)
 			{
