@@ -107,7 +107,7 @@ namespace Velnotor.Mobile.Common.DataAccess.SylavoAPI
 
         /// <summary>
         /// Takes no lock itself; the 401 handler calls it while holding LockObject. The flag is
-        /// cleared on the paths shown. Any other exception propagates and leaves it set.
+        /// cleared on every path, including when any other exception propagates.
         /// </summary>
         public TokenPair RequestTokens(string refreshToken)
         {
@@ -125,6 +125,10 @@ namespace Velnotor.Mobile.Common.DataAccess.SylavoAPI
             {
                 refreshingTokens = false;
                 throw new ExpiredTokenException(ExpiredTokenException.TokenKind.Refresh);
+            }
+            finally
+            {
+                refreshingTokens = false;
             }
             refreshingTokens = false;
             throw new ExpiredTokenException(ExpiredTokenException.TokenKind.Refresh);
