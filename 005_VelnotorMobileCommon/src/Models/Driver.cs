@@ -450,8 +450,9 @@ namespace Velnotor.Mobile.Common.Models
         {
 			var vehicle = GetDefaultVehicle();
 			VehicleService.DetachVehicle(vehicle.Id, CurrentSession, true);
-			// The vehicle cache is not refreshed here, so GetVehicles still returns the detached
-			// vehicle until a forced reload.
+			// The vehicle cache is refreshed here, so GetVehicles no longer returns the detached
+			// vehicle.
+			vehicleCache.Refresh();
 			TripCache.Clear();
         }
 
