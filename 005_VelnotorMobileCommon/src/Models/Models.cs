@@ -559,9 +559,9 @@ namespace Velnotor.Mobile.Common.Models
             // Spherical law of cosines: the central angle in degrees times 60 gives nautical
             // miles, times 1.1515 gives statute miles, times 1609.344 gives metres. One degree is
             // 60 × 1.1515 × 1609.344 ≈ 111,189 m. For identical points, rounding can push the Acos
-            // argument just above 1, which yields NaN.
-            return Rad2deg(Math.Acos(Math.Sin(Deg2rad(c1.Latitude)) * Math.Sin(Deg2rad(c2.Latitude)) +
-                   Math.Cos(Deg2rad(c1.Latitude)) * Math.Cos(Deg2rad(c2.Latitude)) * Math.Cos(Deg2rad(c1.Longitude - c2.Longitude)))) *
+            // argument just above 1, so it is capped at 1.
+            return Rad2deg(Math.Acos(Math.Min(1.0, Math.Sin(Deg2rad(c1.Latitude)) * Math.Sin(Deg2rad(c2.Latitude)) +
+                   Math.Cos(Deg2rad(c1.Latitude)) * Math.Cos(Deg2rad(c2.Latitude)) * Math.Cos(Deg2rad(c1.Longitude - c2.Longitude))))) *
                    60 * 1.1515 * 1609.344;
         }
 
