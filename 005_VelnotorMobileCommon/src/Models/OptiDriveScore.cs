@@ -38,6 +38,7 @@ namespace Velnotor.Mobile.Common.Models
                 GreenSpeed = GreenSpeedScore,
                 Speeding = SpeedingScore,
                 Idling = IdlingScore,
+                FuelConsumption = FuelScore,
                 ConstantSpeed = ConstantSpeedScore,
                 Coasting = CoastingScore,
                 GearShifting = GearShiftingScore,
