@@ -35,7 +35,7 @@ namespace Velnotor.Mobile.Common.Models
         }
 
         /// <summary>
-        /// This overload does not copy Speed, so Speeding is always false on the result.
+        /// This overload copies Speed, so Speeding reflects the DTO's speed on the result.
         /// </summary>
         public static WayPoint FromDto(API.ServiceModel.WayPoint dto, Address address)
         {
@@ -48,6 +48,7 @@ namespace Velnotor.Mobile.Common.Models
                     Id = dto.Id,
                     PassedTimestamp = dto.PassedTimestamp,
                     Sequence = dto.Sequence,
+                    Speed = dto.Speed,
                     Address = address,
                     Status = (address?.ReverseGeocodingStatus) ?? default(API.ServiceModel.ReverseGeocodingStatus)
             };
