@@ -58,9 +58,9 @@ namespace Velnotor.Mobile.Common.Util
         {
             if ((DistanceUnitTypeHelper.GetDistanceUnitType() == DistanceUnitType.Miles) || force)
             {
-                // Here force is not passed on to ConvertFromMi, so with kilometres set and force
-                // true the value is scaled only by 1000.
-                return ConvertFromMi(value) * 1000;
+                // Force is passed on to ConvertFromMi, so with kilometres set and force true the
+                // value is converted from miles before scaling by 1000.
+                return ConvertFromMi(value, force) * 1000;
             }
             else
             {
