@@ -31,7 +31,7 @@ namespace Velnotor.Mobile.Common.Viewmodels
 			locationService = l;
 			selectedDealer = d.Dealer;
 			// This handler stays attached until StopUpdatingLocation removes it;
-			// StartUpdatingLocation only restarts the service and does not add it back.
+			// StartUpdatingLocation restarts the service and adds it back.
 			locationService.LocationUpdate += UpdateDistance;
 			GetDealers ();
 		}
@@ -75,6 +75,8 @@ namespace Velnotor.Mobile.Common.Viewmodels
 		}
 
 		public void StartUpdatingLocation() {
+			locationService.LocationUpdate -= UpdateDistance;
+			locationService.LocationUpdate += UpdateDistance;
 			locationService.Restart ();
 		}
 
