@@ -529,7 +529,7 @@ namespace Velnotor.Mobile.TripLogic.AndroidUI.Activities
         {
             base.OnResume();
             // Auto-refresh runs only while the screen is in the foreground; OnPause stops it.
-            viewmodel.StartAutoRefreshing();
+            viewmodel?.StartAutoRefreshing();
         }
 
         protected override void OnPause()
