@@ -315,7 +315,7 @@ namespace Velnotor.Mobile.TripLogic.AndroidUI.Activities
 			InBulkSelectionMode = inBulkSelectionMode;
 			// Applies the current filter again so the filter button tint matches the filter after
 			// recreation.
-			viewmodel.EnableFilter(viewmodel.Filter);
+			viewmodel?.EnableFilter(viewmodel.Filter);
 		}
 
 		protected override void OnResume()
