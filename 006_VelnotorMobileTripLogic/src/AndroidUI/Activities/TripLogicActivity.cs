@@ -47,10 +47,11 @@ namespace Velnotor.Mobile.TripLogic.AndroidUI.Activities
         {
             base.OnCreate(savedInstanceState);
 
-            // Without multi-language support the UI culture is fixed to nl-NL for every thread, so
-            // month names and Words follow it.
+            // Without multi-language support the culture and UI culture are fixed to nl-NL for every thread, so
+            // date formats, month names and Words follow it.
             if (!SkinConstants.MultiLanguageSupport)
             {
+                CultureInfo.DefaultThreadCurrentCulture = new CultureInfo("nl-NL");
                 CultureInfo.DefaultThreadCurrentUICulture = new CultureInfo("nl-NL");
             }
 
