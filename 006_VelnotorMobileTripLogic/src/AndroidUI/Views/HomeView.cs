@@ -19,8 +19,8 @@ namespace Velnotor.Mobile.TripLogic.AndroidUI.Views
     public sealed class HomeView : BaseHomeView, IHomeView
     {
         /// <summary>
-        /// The adapter is static, so it is shared by every HomeView and outlives this instance; it
-        /// is created with the first view's Activity and reused afterwards.
+        /// The adapter is static, so it is shared by every HomeView and outlives this instance; each
+        /// new view replaces it with one created from its own Activity.
         /// </summary>
         static HomeAdapter adapter;
 
@@ -171,7 +171,7 @@ namespace Velnotor.Mobile.TripLogic.AndroidUI.Views
             btnSettings = FindViewById<ImageButton>(Resource.Id.viewHome_btnSettings);
             listView = FindViewById<ListView>(Resource.Id.viewHome_lvwMenuItems);
 
-            adapter = adapter ?? new HomeAdapter(Activity);
+            adapter = new HomeAdapter(Activity);
             listView.Adapter = adapter;
             listView.ItemClick += ListViewItemClicked;
 
