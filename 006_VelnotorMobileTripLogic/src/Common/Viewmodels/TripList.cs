@@ -94,6 +94,7 @@ namespace Velnotor.Mobile.TripLogic.Common.Viewmodels
 
         public void FinishApproveSelected()
         {
+            selectedTripType = null;
             EditSelected(ts => ts.ApproveByDriver());
         }
 
