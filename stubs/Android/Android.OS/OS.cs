@@ -86,6 +86,8 @@ namespace Android.OS
         static readonly Stopwatch uptime = Stopwatch.StartNew();
 
         public static long UptimeMillis() => uptime.ElapsedMilliseconds;
+
+        public static long ElapsedRealtime() => uptime.ElapsedMilliseconds;
     }
 }
 

@@ -23,9 +23,9 @@ namespace Velnotor.Mobile.Common.Android.FCM
         public override void OnMessageReceived(RemoteMessage message)
 		{
             Log.Debug(TAG, $"From: {message.From}");
-            // Indexing Data with a key it lacks would throw rather than return null, so this check
-            // only guards messages that carry the topic key.
-            if (message.Data != null && message.Data["norvovik.topic"] != null)
+            // Indexing Data with a key it lacks would throw rather than return null, so the key is
+            // checked before it is read.
+            if (message.Data != null && message.Data.ContainsKey("norvovik.topic") && message.Data["norvovik.topic"] != null)
             {
                 // Server topic names are mapped to the older notification names, which double as
                 // string resource keys for the message text.
@@ -97,9 +97,9 @@ namespace Velnotor.Mobile.Common.Android.FCM
 				intent.PutExtra(key, data[key]);
 			}
 
-			// Request code 0 is shared by every notification, so the pending intents can match one
+			// Each notification takes its own request code so the pending intents do not match one
 			// another; OneShot makes each usable once.
-			var pendingIntent = PendingIntent.GetActivity(this, 0, intent, PendingIntentFlags.OneShot);
+			var pendingIntent = PendingIntent.GetActivity(this, (int)SystemClock.ElapsedRealtime(), intent, PendingIntentFlags.OneShot);
 
 			var notificationBuilder = new NotificationCompat.Builder(this, DashboardActivity.CHANNEL_ID)
                 .SetContentTitle(VersionInfo.AppName)
