@@ -513,13 +513,15 @@ namespace Velnotor.Mobile.TripLogic.Common.Viewmodels
 
         private void StartUpdatingLocation()
         {
+            // StopUpdatingLocation took the handler off; it is put back once.
+            locationService.LocationUpdate -= UpdateDistanceToCar;
+            locationService.LocationUpdate += UpdateDistanceToCar;
             locationService.Restart();
         }
 
         private void StopUpdatingLocation()
         {
-            // The handler is removed before stopping. Because the constructor adds it only once, a
-            // later Start does not re-attach it.
+            // The handler is removed before stopping; StartUpdatingLocation adds it back.
             locationService.LocationUpdate -= UpdateDistanceToCar;
             locationService.Stop();
         }
