@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using Stubs.Android;
 using Stubs.ApiServer;
@@ -64,6 +65,24 @@ namespace Velnotor.Tests.App
             Assert.All(joe.Trips, t => Assert.True(t.ApprovalState.Approved));
             device.PickRow("listView", 2);
             Assert.Contains("CheckBox #cbApproved [x]\n", device.Screen());
+        }
+
+        [Fact]
+        public void UnderStrictRulesARefusedChangeToBusinessDoesNotBlockTheNextValidation()
+        {
+            joe.Settings.Add(new UserSetting { Name = "StrictLogbookUpdateRulesEnabled", Values = new List<string> { "1" } });
+            device.Tap("btnEdit");
+            device.PickRow("listView", 2);
+            device.Tap("btnChangeTripType");
+            device.PickRow("dropdownList", 1);
+            device.Press("Yes");
+            Assert.Equal("Changing the trip mode to 'Business' can only be done for one trip at a time.", device.Toasts.Last().Text);
+
+            device.Tap("btnEdit");
+            device.Tap("cbSelectAll");
+            device.Tap("btnChangeApproval");
+            device.Press("Yes");
+            Assert.All(joe.Trips, t => Assert.True(t.ApprovalState.Approved));
         }
 
         public void Dispose()

@@ -41,6 +41,14 @@ namespace Velnotor.Tests.App
             Assert.Contains("TextView #lblAlert \"2\"", screen);
             Assert.Contains("TextView \"0\"\n            TextView \"1\"\n            TextView \"2\"\n            TextView \"3\"\n            TextView \"4\"\n            TextView \"5\"", screen);
             Assert.Contains("TextView #lblDistanceToCarValue \"35.4km\"", screen);
+
+            // Away to the help page and back: the distance still follows the phone.
+            device.Tap("BarButtonBack");
+            device.Tap("viewHome_btnInfo");
+            device.Back();
+            gps.SetTestProviderLocation(LocationManager.GpsProvider, new Location(LocationManager.GpsProvider) { Latitude = 52.47773, Longitude = 4.8984 });
+            device.RunUntilIdle();
+            Assert.Contains("TextView #lblDistanceToCarValue \"11.1km\"", device.Screen());
         }
 
         [Fact]
@@ -132,6 +140,10 @@ namespace Velnotor.Tests.App
             using var device = DemoDashboard();
             device.Tap("BarButtonBack");
             device.PickRow("viewHome_lvwMenuItems", 3);
+
+            // A data message without a topic shows nothing.
+            device.DeliverPush("fcm", new Dictionary<string, string> { ["message"] = "hello" });
+            Assert.DoesNotContain("Notification", device.Screen());
 
             // The texts of strings.xml, each under its topic's older name.
             foreach (var (topic, text) in new[] {

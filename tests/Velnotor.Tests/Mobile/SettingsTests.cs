@@ -50,6 +50,8 @@ namespace Velnotor.Tests.Mobile
             Assert.Equal(100m, UnitConverter.ConvertFromKm(100));
             Assert.Equal(1500m, UnitConverter.ConvertToMeters(1.5m));
             Assert.Equal(62.137119m, UnitConverter.ConvertFromKm(100, force: true));
+            // The same spot twice, where rounding puts the cosine just above 1.
+            Assert.Equal("0.0km", Coordinate.Distance(new Coordinate(52.6, 4.9), new Coordinate(52.6, 4.9)));
             DistanceUnitTypeHelper.SetDistanceUnitType(DistanceUnitType.Miles);
             try
             {
