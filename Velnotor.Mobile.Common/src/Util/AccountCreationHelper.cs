@@ -13,10 +13,10 @@ namespace Velnotor.Mobile.Common.Util
         private IDataStore dataStore;
         private Cryptographer crypto;
 
-        public AccountCreationHelper(IDataStore dataStore, string random)
+        public AccountCreationHelper(IDataStore dataStore, string salt)
         {
             this.dataStore = dataStore;
-            crypto = new Cryptographer(PHRASE, random);
+            crypto = new Cryptographer(PHRASE, salt);
         }
 
         public string VerifiedEmailAddress {

@@ -50,18 +50,18 @@ namespace Velnotor.Mobile.Common.Util
         {
             // Uses only the first character of the culture's separator, and escapes it inside the
             // regex.
-            char nds = Convert.ToChar(CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator);
+            char decimalSeparator = Convert.ToChar(CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator);
             if (!s.IsEmpty())
             {
                 if (maxDecimals != null && maxDecimals >= 0)
                 {
-                    return Regex.IsMatch(s, @"^[0-9]*(\" + nds + "[0-9]{0," + maxDecimals + "})?$");
+                    return Regex.IsMatch(s, @"^[0-9]*(\" + decimalSeparator + "[0-9]{0," + maxDecimals + "})?$");
                 }
                 else
                 {
                     // The pattern also accepts a lone separator such as ".", since both parts may
                     // be empty.
-                    return Regex.IsMatch(s, @"^[0-9]*(\" + nds + "[0-9]*)?$");
+                    return Regex.IsMatch(s, @"^[0-9]*(\" + decimalSeparator + "[0-9]*)?$");
                 }
             }
             else

@@ -28,14 +28,14 @@ namespace Velnotor.Mobile.Common.Viewmodels
 
 		public void UpdateView() {
 			Vehicle v = service.Vehicle;
-			String line1 = v.BrandAndModel;
+			String brandAndModel = v.BrandAndModel;
 			// Missing colour or year is shown as the localised unknown text rather than left
 			// blank.
-			String line2 = String.IsNullOrEmpty (v.Colour) ? Words.Unknown : v.Colour.ToTitleCase();
-			String line3 = v.ManufacturedYear.HasValue ? v.ManufacturedYear.Value.ToString () : Words.Unknown;
-			String line4 = v.IsHybrid () ? Words.Hybrid : v.FuelString;
-			String line5 = v.LicensePlate;
-			View.SetVehicleInfo(line1, line2, line3, line4, line5);
+			String colour = String.IsNullOrEmpty (v.Colour) ? Words.Unknown : v.Colour.ToTitleCase();
+			String year = v.ManufacturedYear.HasValue ? v.ManufacturedYear.Value.ToString () : Words.Unknown;
+			String fuelType = v.IsHybrid () ? Words.Hybrid : v.FuelString;
+			String licensePlate = v.LicensePlate;
+			View.SetVehicleInfo(brandAndModel, colour, year, fuelType, licensePlate);
 			View.SetAlreadyAttached (service.VehicleAlreadyAttached);
 		}
 

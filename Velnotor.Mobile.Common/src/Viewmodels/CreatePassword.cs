@@ -52,10 +52,10 @@ namespace Velnotor.Mobile.Common.Viewmodels
                         
                         // Register returns the refresh token as Item1 and the access token as
                         // Item2, and they are passed to Session in the reverse order.
-                        var driverData = driver.Register(service.Username, password1, service.Company, credStore);
+                        var tokens = driver.Register(service.Username, password1, service.Company, credStore);
 
-                        var refreshToken = driverData.Item1;
-                        var accessToken = driverData.Item2;
+                        var refreshToken = tokens.Item1;
+                        var accessToken = tokens.Item2;
 
                         credStore.SaveUsername(service.Username);
                         credStore.SaveCompany(service.Company);

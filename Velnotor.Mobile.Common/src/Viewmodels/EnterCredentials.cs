@@ -79,9 +79,9 @@ namespace Velnotor.Mobile.Common.Viewmodels
 							credentialStore.SaveUsername (username);
 							credentialStore.SaveCompany (company);
 							var registrationData = currentDriver.Register (username, password, company, credentialStore);
-							var fullName = registrationData.Item1;
-							var refreshToken = registrationData.Item2;
-							SessionHelper.InitSession (refreshToken, fullName, currentDriver, credentialStore);
+							var refreshToken = registrationData.Item1;
+							var accessToken = registrationData.Item2;
+							SessionHelper.InitSession (accessToken, refreshToken, currentDriver, credentialStore);
 							View.DismissBackgroundTaskRunning ();
 							// With a vehicle the user goes to the dashboard, otherwise straight to
 							// the trip list.

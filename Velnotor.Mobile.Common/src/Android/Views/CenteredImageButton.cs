@@ -50,10 +50,10 @@ namespace Velnotor.Mobile.Common.Android.Views
             separatorColor = separator;
             // Disabled buttons draw text and icon at alpha 0xA0, about 63%. The separator stays
             // untouched.
-            int a = Enabled ? 0xFF : 0xA0;
+            int alpha = Enabled ? 0xFF : 0xA0;
 
-            txtView.SetTextColor(Color.Argb(a, text.R, text.G, text.B));
-            imageView.SetColorFilter(Color.Argb(a, image.R, image.G, image.B));
+            txtView.SetTextColor(Color.Argb(alpha, text.R, text.G, text.B));
+            imageView.SetColorFilter(Color.Argb(alpha, image.R, image.G, image.B));
             vwSeparator.SetBackgroundColor(separator);
         }
 

@@ -27,16 +27,16 @@ namespace Velnotor.Mobile.Common.Android.Views
 
         protected override void OnDraw(Canvas canvas)
         {
-            var paddingDp = Pixel.FromDp(2);
+            var strokeWidth = Pixel.FromDp(2);
             // Half the height as corner radius turns the checked border into a pill with fully
             // round ends.
             int radius = Height / 2;
             // Inset by half the stroke width so the 2dp stroke stays inside the view bounds.
-            RectF rect = new RectF(paddingDp / 2, paddingDp / 2, Width - paddingDp / 2, Height - paddingDp / 2);
+            RectF rect = new RectF(strokeWidth / 2, strokeWidth / 2, Width - strokeWidth / 2, Height - strokeWidth / 2);
             
             paint.Color = NonSelectedColor;
             paint.SetStyle(global::Android.Graphics.Paint.Style.FillAndStroke);
-            paint.StrokeWidth = paddingDp;
+            paint.StrokeWidth = strokeWidth;
 
             canvas.DrawRect(rect, paint);
             

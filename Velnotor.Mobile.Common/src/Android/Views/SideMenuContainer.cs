@@ -175,9 +175,9 @@ namespace Velnotor.Mobile.Common.Android.Views
             Invalidate();
         }
 
-        private void SetOpened(bool whether, bool animated = true)
+        private void SetOpened(bool open, bool animated = true)
         {
-            opened = whether;
+            opened = open;
             // ValueAnimator needs API 11. Below that, the offset jumps with no animation.
             if (animated && (int)Build.VERSION.SdkInt >= 11)
             {

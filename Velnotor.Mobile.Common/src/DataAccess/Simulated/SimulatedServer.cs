@@ -360,27 +360,27 @@ namespace Velnotor.Mobile.Common.DataAccess.Simulated
 
         private static string UpdateVersionString(string oldToken)
         {
-            var pred = "";
+            var updatedToken = "";
             try 
 			{
                 // Everything before the first digit is kept, and the rest must parse as an
-                // integer. "user+x+demo2" gives "user+x+demo3". With no digit, len is -1 and
+                // integer. "user+x+demo2" gives "user+x+demo3". With no digit, firstDigitIndex is -1 and
                 // Substring throws, so the fallback appends "1".
-                var len = oldToken.IndexOfAny("0123456789".ToCharArray());
-                var str = oldToken.Substring(0, len);
-                var versionNumber = Int32.Parse(oldToken.Substring(len));
+                var firstDigitIndex = oldToken.IndexOfAny("0123456789".ToCharArray());
+                var prefix = oldToken.Substring(0, firstDigitIndex);
+                var versionNumber = Int32.Parse(oldToken.Substring(firstDigitIndex));
 
-                pred = str + (versionNumber + 1);
+                updatedToken = prefix + (versionNumber + 1);
             }
             catch (Exception e) 
 			{
                 // Fallback for tokens with no digits or a non-numeric tail. "abc" becomes "abc1",
                 // after which later updates increment normally.
-                pred = oldToken + 1;
+                updatedToken = oldToken + 1;
                 CommonLogger.Log(e);
             }
 
-            return pred;
+            return updatedToken;
         }
     }
 }

@@ -326,8 +326,8 @@ namespace Velnotor.Mobile.Common.DataAccess.SylavoAPI
                 }
                 else
                 {
-                    var resendPasswordRequest = new ResetPasswordRequest { EmailAddress = emailAddress, CompanyName = companyName };
-                    GetClient("").Post(resendPasswordRequest);
+                    var resetPasswordRequest = new ResetPasswordRequest { EmailAddress = emailAddress, CompanyName = companyName };
+                    GetClient("").Post(resetPasswordRequest);
                 }
 
                 return true;

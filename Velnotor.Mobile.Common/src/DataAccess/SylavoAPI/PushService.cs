@@ -12,11 +12,11 @@ namespace Velnotor.Mobile.Common.DataAccess.SylavoAPI
 {
 	/// <summary>
 	/// Registers the device's push token with the backend and manages topic subscriptions. The last
-	/// stored token is kept in the data store under deviceTokenKey.
+	/// stored token is kept in the data store under uploadedDeviceTokenKey.
 	/// </summary>
 	public class PushService : ServiceBase, IPushService
 	{
-		readonly string deviceTokenKey = "uploadeddevicetoken";
+		readonly string uploadedDeviceTokenKey = "uploadeddevicetoken";
 		readonly string deviceTokenMigratedKey = "devicetokenmigrated";
 		readonly IDataStore dataStore;
 		/// <summary>
@@ -39,9 +39,9 @@ namespace Velnotor.Mobile.Common.DataAccess.SylavoAPI
 			{
 				// If a token was stored before, it is sent as previousToken so the backend can
 				// replace it. Otherwise it is registered as new.
-				if (dataStore.HasKey(deviceTokenKey))
+				if (dataStore.HasKey(uploadedDeviceTokenKey))
 				{
-					var previousDeviceToken = dataStore.Get(deviceTokenKey);
+					var previousDeviceToken = dataStore.Get(uploadedDeviceTokenKey);
 					UpdateToken(previousDeviceToken, deviceToken, deviceType, session, useSandBox);
 				}
 				else
@@ -50,7 +50,7 @@ namespace Velnotor.Mobile.Common.DataAccess.SylavoAPI
 				}
 				// Stored only after the backend call succeeds. A failure leaves the old token in
 				// place, so the next call tries the update again.
-				dataStore.Set(deviceTokenKey, deviceToken);
+				dataStore.Set(uploadedDeviceTokenKey, deviceToken);
 				return true;
 			}
 			catch (Exception ex)
@@ -64,10 +64,10 @@ namespace Velnotor.Mobile.Common.DataAccess.SylavoAPI
 		{
 			if (session.IsDemoSession) { return true; }
 			// With no stored token there is nothing to remove, so this counts as success.
-			if (!dataStore.HasKey(deviceTokenKey)) { return true; }
+			if (!dataStore.HasKey(uploadedDeviceTokenKey)) { return true; }
 			try
 			{
-				var deviceToken = dataStore.Get(deviceTokenKey);
+				var deviceToken = dataStore.Get(uploadedDeviceTokenKey);
 
 				var client = GetClient(session.AccessToken);
 
@@ -118,9 +118,9 @@ namespace Velnotor.Mobile.Common.DataAccess.SylavoAPI
                 // the caller.
                 if (ex.Status == WebExceptionStatus.ProtocolError && (int)((HttpWebResponse)ex.Response).StatusCode == 401)
                 {
-                    WebServiceException test = new WebServiceException() { StatusCode = 401 };
+                    WebServiceException unauthorizedException = new WebServiceException() { StatusCode = 401 };
                     // Retries once with retry set to false; a second failure is thrown.
-                    if (HandleWebServiceException(test, session) && retry)
+                    if (HandleWebServiceException(unauthorizedException, session) && retry)
                     {
                         UpdateSubscription(notification, subscribe, session, false);
                     }
