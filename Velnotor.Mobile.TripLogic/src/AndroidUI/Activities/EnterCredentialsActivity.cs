@@ -135,8 +135,8 @@ namespace Velnotor.Mobile.TripLogic.AndroidUI.Activities
             btnDemo.Typeface = BaseFontCache.Get("main");
             btnDemo.Visibility = SkinConstants.DemoAccountSupported ? Android.Views.ViewStates.Visible : Android.Views.ViewStates.Gone;
 
-            var txtPoweredByTomTom = FindViewById<ImageView>(Resource.Id.imgPoweredByTomTom);
-            txtPoweredByTomTom.Visibility = SkinConstants.ShowPoweredByTomTomOnLogin ? Android.Views.ViewStates.Visible : Android.Views.ViewStates.Invisible;
+            var imgPoweredByTomTom = FindViewById<ImageView>(Resource.Id.imgPoweredByTomTom);
+            imgPoweredByTomTom.Visibility = SkinConstants.ShowPoweredByTomTomOnLogin ? Android.Views.ViewStates.Visible : Android.Views.ViewStates.Invisible;
 
             // Reused if still kept, so anything typed into the viewmodel survives going back and
             // forward.

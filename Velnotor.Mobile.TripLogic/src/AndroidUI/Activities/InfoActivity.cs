@@ -25,13 +25,13 @@ namespace Velnotor.Mobile.TripLogic.AndroidUI.Activities
 	{
 
 
-        private static Type homeActivityType;
+        private static Type previousActivityType;
         private static Help viewmodel;
 
 
         public static void Initialise(Type previousActivity)
         {
-            homeActivityType = previousActivity;
+            previousActivityType = previousActivity;
             viewmodel = null;
         }
 
@@ -41,7 +41,7 @@ namespace Velnotor.Mobile.TripLogic.AndroidUI.Activities
         {
             // Asks the returning screen to reopen its side menu, from which this page is reached.
             ShouldReopenSideMenu = true;
-            PushActivity(homeActivityType);
+            PushActivity(previousActivityType);
         }
 
         #endregion

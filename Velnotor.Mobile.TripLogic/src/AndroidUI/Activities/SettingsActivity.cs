@@ -35,7 +35,7 @@ namespace Velnotor.Mobile.TripLogic.AndroidUI.Activities
         /// </summary>
         private static SettingsViewmodel viewmodel;
 
-        private static Type homeActivityType;
+        private static Type previousActivityType;
 
         private CheckBox cbShowPrivateKm;
         private PositiveDecimalTextField txtPrivateKmLimit;
@@ -50,7 +50,7 @@ namespace Velnotor.Mobile.TripLogic.AndroidUI.Activities
             viewmodel = null;
             // A null argument keeps the previously stored home activity, so re-initialising
             // without a caller still has somewhere to return to.
-            homeActivityType = previousActivity ?? homeActivityType;
+            previousActivityType = previousActivity ?? previousActivityType;
         }
 
         public override void OnBackPressed()
@@ -68,7 +68,7 @@ namespace Velnotor.Mobile.TripLogic.AndroidUI.Activities
             // reusing this one.
             viewmodel = null;
             BaseActivity.ShouldReopenSideMenu = true;
-            PushActivity(homeActivityType);
+            PushActivity(previousActivityType);
         }
 
         public void SetPrivateKmInfo(bool showPrivateKm, decimal privateKmLimit)

@@ -45,13 +45,13 @@ namespace Velnotor.Mobile.TripLogic.AndroidUI.Adapters
             var item = this[position];
             var signalDef = item.Item1;
             // A missing value yields a null range, which gives a light grey bar.
-            var signalVal = item.Item2?.SignalRange;
+            var signalRange = item.Item2?.SignalRange;
 
             var colorBar = view.FindViewById(Resource.Id.vwBar);
             // Range 1 is green, 2 is amber and any other range is red.
-            colorBar.SetBackgroundColor(signalVal != null 
-                ? signalVal == 1 
-                    ? Color.Rgb(79, 182, 74) : signalVal == 2 
+            colorBar.SetBackgroundColor(signalRange != null 
+                ? signalRange == 1 
+                    ? Color.Rgb(79, 182, 74) : signalRange == 2 
                         ? Color.Rgb(245, 160, 33) : Color.Rgb(237, 66, 40) 
                         : Color.Rgb(237, 237, 237));
 
@@ -66,7 +66,7 @@ namespace Velnotor.Mobile.TripLogic.AndroidUI.Adapters
             // Expansion state is kept per position, so it must match the current data length.
             imgExpand.SetImageResource(expanded[position] ? Resource.Drawable.ic_expand : Resource.Drawable.ic_colapse);
 
-            var message = signalDef.StatusTextForSignalRange(signalVal);
+            var message = signalDef.StatusTextForSignalRange(signalRange);
             var txtMessage = view.FindViewById<TextView>(Resource.Id.lblMessage);
             txtMessage.Text = message;
             txtMessage.Typeface = BaseFontCache.Get(FontFamily.Main);

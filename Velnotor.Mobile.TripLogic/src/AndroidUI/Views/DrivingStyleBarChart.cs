@@ -87,9 +87,9 @@ namespace Velnotor.Mobile.TripLogic.AndroidUI.Views
 
             for (int i = 0; i < scores.Length; i++)
             {
-                // Despite its name, this is the x coordinate of the column centre.
-                int labelY = chartBounds.Left + (i * itemSize) + (itemSize / 2);
-                DrawText(canvas, scores[i], labelY, Height - Pixel.FromDp(24), axisColor, BaseFontCache.Get("main"), 12);
+                // The x coordinate of the column centre.
+                int labelX = chartBounds.Left + (i * itemSize) + (itemSize / 2);
+                DrawText(canvas, scores[i], labelX, Height - Pixel.FromDp(24), axisColor, BaseFontCache.Get("main"), 12);
             }
 
             DrawLine(canvas, chartBounds.Left, chartBounds.Bottom, chartBounds.Right, chartBounds.Bottom, Resources.GetColor(Resource.Color.timeline_line), 1);

@@ -66,7 +66,7 @@ namespace Velnotor.Mobile.TripLogic.AndroidUI.Views
 			Orientation = Orientation.Vertical;
 			WeightSum = 3;
 
-			var ICON_PATH = new int[] { Resource.Drawable.scoreicon_green, Resource.Drawable.emissionicon_green, Resource.Drawable.fuelicon_green };
+			var iconResourceIds = new int[] { Resource.Drawable.scoreicon_green, Resource.Drawable.emissionicon_green, Resource.Drawable.fuelicon_green };
 			var titles = new string[]{
 				Velnotor.Mobile.Common.Words.Score,
 				Velnotor.Mobile.Common.Words.Emission,
@@ -78,7 +78,7 @@ namespace Velnotor.Mobile.TripLogic.AndroidUI.Views
 			for (int i = 0; i < WeightSum; i++)
 			{
 				var button = new DrivingStyleChartSelectionButton(Context);
-				button.Icon = ICON_PATH[i];
+				button.Icon = iconResourceIds[i];
 				button.Id = radioButtonIdOffset + i;
 				button.Title = titles[i];
 				var layoutParams = new RadioGroup.LayoutParams(LayoutParams.MatchParent, 0, 1);

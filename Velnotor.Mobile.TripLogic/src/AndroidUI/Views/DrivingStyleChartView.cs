@@ -244,12 +244,12 @@ namespace Velnotor.Mobile.TripLogic.AndroidUI.Views
                         // higher.
                         bool up = p == 0 || points[p].Y > points[p - 1].Y;
                         bool dn = p == points.Count - 1 || points[p].Y > points[p + 1].Y;
-                        bool modulus = up == dn;
+                        bool isPeakOrValley = up == dn;
 
                         // At a peak or valley the label is centred above or below the dot; on a
                         // slope it is shifted sideways away from the line.
                         int labelPosX = (up == dn ? 0 : up ? 15 : -15);
-                        int labelPosY = (modulus && up ? 15 : -15);
+                        int labelPosY = (isPeakOrValley && up ? 15 : -15);
 
                         DrawText(canvas,
                             labels[i],

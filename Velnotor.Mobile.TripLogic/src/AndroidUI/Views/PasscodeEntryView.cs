@@ -45,14 +45,14 @@ namespace Velnotor.Mobile.TripLogic.AndroidUI.Views
 			set { fakeField.Text = value; }
 		}
 
-		public void Setup (int id, Action TextChanged)
+		public void Setup (int id, Action onTextChanged)
 		{
 			fakeField.Id = id;
-			// Each call adds another handler, so calling Setup twice runs TextChanged twice per
+			// Each call adds another handler, so calling Setup twice runs onTextChanged twice per
 			// change.
 			fakeField.AfterTextChanged += (s, e) => 
 			{
-				TextChanged();
+				onTextChanged();
 			};
 		}
 

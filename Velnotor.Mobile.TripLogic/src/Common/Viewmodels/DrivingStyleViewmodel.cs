@@ -106,10 +106,10 @@ namespace Velnotor.Mobile.TripLogic.Common.Viewmodels
                 () => GetTrendData() }, driver);
         }
 
-        private void GetDrivingStyleData(int i, DateTime timeRange)
+        private void GetDrivingStyleData(int i, DateTime start)
         {
             var result =
-                driver.GetAveragedDrivingStyle(timeRange, true, true, false);
+                driver.GetAveragedDrivingStyle(start, true, true, false);
             if (result != null)
             {
                 var score = new OptiDriveScoreViewModel(result.OptiDriveScore, driver.OptiDriveSettings);
@@ -133,9 +133,9 @@ namespace Velnotor.Mobile.TripLogic.Common.Viewmodels
             // The list is rebuilt from scratch so a refresh never appends a second set of series.
             chartData.Clear();
             var dates = trends.Select(d => d.Select(v => v.Date));
-            var scores = trends.Select(d => d.Select(v => v.DrivingStyleScore));
+            var seriesValues = trends.Select(d => d.Select(v => v.DrivingStyleScore));
             var scoreTexts = trends.Select(d => d.Select(v => v.DrivingStyleScore.ToString("0.0")));
-            chartData.Add(new DrivingStyleChartData(dates, scores, scoreTexts));
+            chartData.Add(new DrivingStyleChartData(dates, seriesValues, scoreTexts));
             // CO2 and fuel are both switched off when no trend entry has a positive fuel value, on
             // the assumption that they come from the same source.
             if (data.Count(d => d.FuelConsumption > 0) == 0)
@@ -153,17 +153,17 @@ namespace Velnotor.Mobile.TripLogic.Common.Viewmodels
             {
                 // Dividing by 1000 gives the "kg" unit shown in the chart description; for example
                 // 2500 becomes 2.5.
-                scores = trends.Select(d => d.Select(v => v.Co2 / 1000));
+                seriesValues = trends.Select(d => d.Select(v => v.Co2 / 1000));
                 scoreTexts = trends.Select(d => d.Select(v => (v.Co2 / 1000).ToString("0.0")));
-                chartData.Add(new DrivingStyleChartData(dates, scores, scoreTexts));
+                chartData.Add(new DrivingStyleChartData(dates, seriesValues, scoreTexts));
             }
 
             if (isFuelConsumptionAvailable)
             {
                 // A zero reading would make 100 / v divide by zero, so it plots as 0 instead.
-                scores = trends.Select(d => d.Select(v => v.FuelConsumption == 0 ? 0 : UnitConverter.ConvertFromLitrePer100KmToMPG(100 / v.FuelConsumption)));
+                seriesValues = trends.Select(d => d.Select(v => v.FuelConsumption == 0 ? 0 : UnitConverter.ConvertFromLitrePer100KmToMPG(100 / v.FuelConsumption)));
                 scoreTexts = trends.Select(d => d.Select(v => (v.FuelConsumption == 0 ? 0 : UnitConverter.ConvertFromLitrePer100KmToMPG(100 / v.FuelConsumption)).ToString("0.0")));
-                chartData.Add(new DrivingStyleChartData(dates, scores, scoreTexts));
+                chartData.Add(new DrivingStyleChartData(dates, seriesValues, scoreTexts));
             }
 
             // DefaultIfEmpty keeps Max from throwing when a period has no trend entries; that

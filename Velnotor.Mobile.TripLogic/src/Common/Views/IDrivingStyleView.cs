@@ -19,6 +19,6 @@ namespace Velnotor.Mobile.TripLogic.Common.Views
 
         void SetChartDescription(string description, string unit);
 
-        void SetSelectionView(bool isFuelConsumptionAvailable1, bool isCo2EmissionAvailable);
+        void SetSelectionView(bool isFuelConsumptionAvailable, bool isCo2EmissionAvailable);
     }
 }
