@@ -393,7 +393,7 @@ namespace Velnotor.Mobile.Common.Models
             
             if (me.ReverseGeocodingStatus != null)
             {
-                switch ((ReverseGeocodingStatus) me.ReverseGeocodingStatus.Value)
+                switch (me.ReverseGeocodingStatus.Value)
                 {
                     case ReverseGeocodingStatus.NoCoordinatesSet:
                         return Words.GeocodingFailedNoCoordinates;
@@ -611,8 +611,7 @@ namespace Velnotor.Mobile.Common.Models
         {
             // Uses an earth radius of 3960 miles. 57.2957… is degrees per radian, so 69.1 miles ≈
             // 1 degree of latitude.
-            var latitude = miles / 3960 * 57.29577951308232;
-            return latitude;
+            return miles / 3960 * 57.29577951308232;
         }
 
         private static double MilesToLongitudeDegrees(double miles, double atLatitude)
@@ -621,8 +620,7 @@ namespace Velnotor.Mobile.Common.Models
             // degree. At 60° the radius halves, so a given number of miles spans twice as many
             // degrees of longitude. At ±90° the radius is 0 and the result is infinite.
             var earthRadius = 3960 * Math.Cos(atLatitude * 0.017453292519943295);
-            var longitude = miles / earthRadius * 57.29577951308232;
-            return longitude;
+            return miles / earthRadius * 57.29577951308232;
         }
 
         private static double Deg2rad(double deg)

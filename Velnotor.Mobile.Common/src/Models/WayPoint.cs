@@ -26,7 +26,7 @@ namespace Velnotor.Mobile.Common.Models
         {
             return new WayPoint
             {
-                Coordinate = new Coordinate((double)(Decimal)dto.Coordinate.Latitude, (double)(decimal)dto.Coordinate.Longitude),
+                Coordinate = new Coordinate((double)dto.Coordinate.Latitude, (double)dto.Coordinate.Longitude),
                 Id = dto.Id,
                 PassedTimestamp = dto.PassedTimestamp,
                 Sequence = dto.Sequence,
@@ -42,9 +42,9 @@ namespace Velnotor.Mobile.Common.Models
             // This writes back into the caller's DTO. Timestamps at or below the minimum are
             // clamped to DateTimeOffset.MinValue at UTC.
             dto.PassedTimestamp = dto.PassedTimestamp.ToUniversalTime() <= DateTimeOffset.MinValue.UtcDateTime ? DateTimeOffset.MinValue.UtcDateTime : dto.PassedTimestamp;
-            WayPoint wayPoint = new WayPoint
+            return new WayPoint
                 {
-                    Coordinate = new Coordinate((double)(decimal)dto.Coordinate.Latitude, (double)(decimal)dto.Coordinate.Longitude),
+                    Coordinate = new Coordinate((double)dto.Coordinate.Latitude, (double)dto.Coordinate.Longitude),
                     Id = dto.Id,
                     PassedTimestamp = dto.PassedTimestamp,
                     Sequence = dto.Sequence,
@@ -52,7 +52,6 @@ namespace Velnotor.Mobile.Common.Models
                     Address = address,
                     Status = (address?.ReverseGeocodingStatus) ?? default(API.ServiceModel.ReverseGeocodingStatus)
             };
-            return wayPoint;
         }
 
         /// <summary>

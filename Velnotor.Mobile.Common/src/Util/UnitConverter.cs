@@ -9,17 +9,17 @@ namespace Velnotor.Mobile.Common.Util
         /// <summary>
         /// Kilometres to miles: 100 km times 0.62137119 gives about 62.14 mi.
         /// </summary>
-        private static readonly decimal LengthFactor = (decimal)0.62137119;
-        private static readonly decimal SpeedFactor = (decimal)0.62137119;
+        private static readonly decimal LengthFactor = 0.62137119m;
+        private static readonly decimal SpeedFactor = 0.62137119m;
         /// <summary>
         /// Imperial mpg equals 282.481 divided by litres per 100 km, so 5 L/100 km gives about 56.5
         /// mpg.
         /// </summary>
-        private static readonly decimal FuelImperialFactor = (decimal)282.481;
+        private static readonly decimal FuelImperialFactor = 282.481m;
         /// <summary>
         /// Litres to imperial gallons: 10 L gives about 2.2 gal.
         /// </summary>
-        private static readonly decimal VolumeImperialFactor = (decimal)0.219969;
+        private static readonly decimal VolumeImperialFactor = 0.219969m;
 
         #endregion
 

@@ -20,7 +20,7 @@ namespace Velnotor.Mobile.Common.Android.Util
 		public ICharSequence FilterFormatted(ICharSequence source, int start, int end, ISpanned dest, int dstart, int dend)
 		{
 		    var new_source = source.ToString();
-		    var old_string = ((ICharSequence)dest).ToString();
+		    var old_string = dest.ToString();
 
             // Example: old "1.2", caret at 3, typing "3" gives "1.23".
             var new_string = old_string.Substring(0, dstart) 

@@ -50,7 +50,7 @@ namespace Velnotor.Mobile.Common.Android.Util
 
                         // The current right margin is the row's offset when the gesture starts, so
                         // a drag continues from an open row.
-                        offsetOrg = (int)(cellContentView.LayoutParameters as global::Android.Widget.RelativeLayout.LayoutParams).RightMargin;
+                        offsetOrg = (cellContentView.LayoutParameters as global::Android.Widget.RelativeLayout.LayoutParams).RightMargin;
 
                         return true;
                     }

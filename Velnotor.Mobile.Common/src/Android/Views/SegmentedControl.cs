@@ -44,13 +44,13 @@ namespace Velnotor.Mobile.Common.Android.Views
             RemoveAllViews();
 
             // Each segment has weight 1 and zero width, so N labels split the width equally.
-            WeightSum = (float)(labels.Count);
+            WeightSum = labels.Count;
 
             for (var i = 0; i < labels.Count; ++i)
             {
                 // Only the button type depends on MindStyle. MindColor is never passed to the
                 // buttons.
-                SegmentedControlButtonBase v = MindStyle ? new SegmentedControlButtonMind(Context) as SegmentedControlButtonBase : new SegmentedControlButton(Context) as SegmentedControlButtonBase;
+                SegmentedControlButtonBase v = MindStyle ? new SegmentedControlButtonMind(Context) : new SegmentedControlButton(Context);
                 // With a single label the button is marked First, because index 0 is tested first.
                 var position = i == 0
                     ? SegmentedControlButtonBase.ButtonPositionEnum.First

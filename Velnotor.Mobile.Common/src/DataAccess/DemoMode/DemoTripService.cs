@@ -270,7 +270,7 @@ namespace Velnotor.Mobile.Common.DataAccess.DemoMode
                 Score = .87M,
             },
             EndTimestamp = DateTimeOffset.Now.AddMinutes(-60),
-            FuelConsumption = (decimal?)18,
+            FuelConsumption = 18,
             Id = 1,
             Length = 44.0M,
             OptiDriveScore = new OptiDriveScore
@@ -314,7 +314,7 @@ namespace Velnotor.Mobile.Common.DataAccess.DemoMode
                 Score = .63M,
             },
             EndTimestamp = DateTimeOffset.Now.AddMinutes(-180),
-            FuelConsumption = (decimal?)15,
+            FuelConsumption = 15,
             Id = 2,
             Length = 60.0M,
             OptiDriveScore = new OptiDriveScore
@@ -358,7 +358,7 @@ namespace Velnotor.Mobile.Common.DataAccess.DemoMode
                 Score = 7,
             },
             EndTimestamp = DateTimeOffset.Now.AddMinutes(-900),
-            FuelConsumption = (decimal?)27,
+            FuelConsumption = 27,
             Id = 3,
             Length = 53.0M,
             OptiDriveScore = new OptiDriveScore
@@ -402,7 +402,7 @@ namespace Velnotor.Mobile.Common.DataAccess.DemoMode
                 Score = .48M,
             },
             EndTimestamp = DateTimeOffset.Now.AddMinutes(-1400),
-            FuelConsumption = (decimal?)17,
+            FuelConsumption = 17,
             Id = 4,
             Length = 86.0M,
             OptiDriveScore = new OptiDriveScore
@@ -446,7 +446,7 @@ namespace Velnotor.Mobile.Common.DataAccess.DemoMode
                 Score = .81M,
             },
             EndTimestamp = DateTimeOffset.Now.AddMinutes(-1850),
-            FuelConsumption = (decimal?)19,
+            FuelConsumption = 19,
             Id = 5,
             Length = 48M,
             OptiDriveScore = new OptiDriveScore
@@ -495,7 +495,7 @@ namespace Velnotor.Mobile.Common.DataAccess.DemoMode
                 Score = .87M,
             },
             EndTimestamp = startDate.Value.AddMinutes(-end),
-            FuelConsumption = (decimal?)18,
+            FuelConsumption = 18,
             Id = id,
             Length = 44.0M,
             OptiDriveScore = new OptiDriveScore
@@ -543,7 +543,7 @@ namespace Velnotor.Mobile.Common.DataAccess.DemoMode
                 Score = .63M,
             },
             EndTimestamp = startDate.Value.AddMinutes(-end),
-            FuelConsumption = (decimal?)15,
+            FuelConsumption = 15,
             Id = id,
             Length = 60.0M,
             OptiDriveScore = new OptiDriveScore
@@ -591,7 +591,7 @@ namespace Velnotor.Mobile.Common.DataAccess.DemoMode
                 Score = 7,
             },
             EndTimestamp = startDate.Value.AddMinutes(-end),
-            FuelConsumption = (decimal?)27,
+            FuelConsumption = 27,
             Id = id,
             Length = 53.0M,
             OptiDriveScore = new OptiDriveScore
@@ -639,7 +639,7 @@ namespace Velnotor.Mobile.Common.DataAccess.DemoMode
                 Score = .48M,
             },
             EndTimestamp = startDate.Value.AddMinutes(-end),
-            FuelConsumption = (decimal?)17,
+            FuelConsumption = 17,
             Id = id,
             Length = 86.0M,
             OptiDriveScore = new OptiDriveScore
@@ -687,7 +687,7 @@ namespace Velnotor.Mobile.Common.DataAccess.DemoMode
                 Score = .81M,
             },
             EndTimestamp = startDate.Value.AddMinutes(-end),
-            FuelConsumption = (decimal?)19,
+            FuelConsumption = 19,
             Id = id,
             Length = 48M,
             OptiDriveScore = new OptiDriveScore

@@ -152,8 +152,7 @@ namespace Velnotor.Mobile.Common.DataAccess.Simulated
 			ValidateSession(session);
 
 			// Single throws if no trip has this id. Ids run 0 to 999 unless trips are added.
-			var trip = TripTable.Single(_ => _.Id == id);
-			return trip;
+			return TripTable.Single(_ => _.Id == id);
 		}
 
 		public List<Trip> GetTrips(DateTimeOffset? before, DateTimeOffset? after, int limit, Session session, bool descending = false)

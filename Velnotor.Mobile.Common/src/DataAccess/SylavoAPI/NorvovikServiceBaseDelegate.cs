@@ -80,7 +80,7 @@ namespace Velnotor.Mobile.Common.DataAccess.SylavoAPI
         {
             var response = base.Post(requestDto);
             if(disposeConnection)
-              ((IDisposable) response).Dispose();
+              response.Dispose();
             return response;
         }
     }

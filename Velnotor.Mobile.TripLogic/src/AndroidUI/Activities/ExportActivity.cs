@@ -128,7 +128,7 @@ namespace Velnotor.Mobile.TripLogic.AndroidUI.Activities
         {
             var datePicker = new DatePicker(this);
             // The day is fixed to 1 because only the month and year matter for the report.
-            datePicker.Init(datePickerYear, datePickerMonth, 1, (DatePicker.IOnDateChangedListener)this);
+            datePicker.Init(datePickerYear, datePickerMonth, 1, this);
 
             datePicker.CalendarViewShown = false;
             datePicker.SpinnersShown = true;

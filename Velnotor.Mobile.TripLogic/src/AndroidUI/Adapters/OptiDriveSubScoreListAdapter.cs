@@ -64,9 +64,7 @@ namespace Velnotor.Mobile.TripLogic.AndroidUI.Adapters
         public override View GetView(int position, View convertView, ViewGroup parent)
         {
             // convertView is never reused; a new cell is inflated for every row.
-            View cell = getOptiDriveSubScoreCell(this[position]);
-
-            return cell;
+            return getOptiDriveSubScoreCell(this[position]);
         }
 
         public override void NotifyDataSetChanged()
@@ -85,7 +83,7 @@ namespace Velnotor.Mobile.TripLogic.AndroidUI.Adapters
         {
             View cell = mInflater.Inflate(Resource.Layout.listitem_optidrivesubscore, null);
             cell.FindViewById<TextView>(Resource.Id.lstOptiDriveSScore_txtScore).TextFormatted = FormattedScoreString(subScore.Score);
-            cell.SetFontAndText(Resource.Id.lstOptiDriveSScore_txtName, "main", subScore.Name.ToString());
+            cell.SetFontAndText(Resource.Id.lstOptiDriveSScore_txtName, "main", subScore.Name);
 
             return cell;
         }

@@ -40,7 +40,7 @@ namespace Velnotor.Mobile.TripLogic.AndroidUI.Views
             // When the text fills every digit this span is empty (0 to 0).
             spannable.SetSpan(new ForegroundColorSpan(Color.Rgb(230, 230, 230)), 0, digits - text.Length, SpanTypes.ExclusiveExclusive);
             spannable.SetSpan(new ForegroundColorSpan(this.Resources.GetColor(2131034119)), digits - text.Length, digits, SpanTypes.ExclusiveExclusive);
-            this.TextFormatted = (ICharSequence)spannable;
+            this.TextFormatted = spannable;
         }
     }
 }
