@@ -99,9 +99,9 @@ namespace Velnotor.API.Security.Client
 				{
 					// Only 503 and 403 are raised as exceptions. Any other service status is
 					// reported as a false result.
-					if (webException.StatusCode == 503)
+					if (webException.StatusCode == (int)HttpStatusCode.ServiceUnavailable)
 						throw new ServiceNotAvailableException("Service unavailable", webException);
-					if (webException.StatusCode == 403)
+					if (webException.StatusCode == (int)HttpStatusCode.Forbidden)
 						throw new UnauthorizedAccessException("Forbidden access", webException);
 
 					token = null;
@@ -152,7 +152,7 @@ namespace Velnotor.API.Security.Client
 			var statusCode = webexception.GetStatus();
 			// A 503 throws before the status check, so it is reported even when it is not a
 			// protocol error.
-			if (statusCode.HasValue && (int)statusCode.Value == 503)
+			if (statusCode == HttpStatusCode.ServiceUnavailable)
 				throw new ServiceNotAvailableException("Service unavailable", webexception);
 
 			// Non-protocol failures, such as connection errors, return false, and the callers
@@ -173,7 +173,7 @@ namespace Velnotor.API.Security.Client
 		/// </summary>
 		protected virtual void CheckWebResponse (HttpWebResponse webResponse, WebException webException)
 		{
-			if ((int)webResponse.StatusCode == 401)
+			if (webResponse.StatusCode == HttpStatusCode.Unauthorized)
 				throw new UnauthorizedAccessException("Forbidden access", webException);
 		}
 

@@ -54,7 +54,7 @@ namespace Velnotor.Mobile.Common.Crypto
 
 		private static string Pad(string data)
 		{
-			int blocks = (int) Math.Ceiling(((double) data.Length / 64));
+			int blocks = (int) Math.Ceiling(((double) data.Length / BlockSize));
 			int paddedLength = blocks * BlockSize;
 			return data.PadRight(paddedLength, PadChar);
 		}

@@ -215,12 +215,12 @@ namespace Velnotor.Mobile.Common.DataAccess
 
                 // The default is 0 (km), and a stored value that cannot be parsed also falls back
                 // to 0.
-                return 0; //0 km 1 mile
+                return (int)Models.DistanceUnitType.Kilometers;
             }
             catch (Exception e)
             {
                 CommonLogger.Log(e);
-                return 0;
+                return (int)Models.DistanceUnitType.Kilometers;
             }
         }
 

@@ -1,4 +1,5 @@
 using System;
+using System.Net;
 using Velnotor.Mobile.Common.Exceptions;
 using Velnotor.Mobile.Common.Models;
 using ServiceStack;
@@ -36,9 +37,9 @@ namespace Velnotor.Mobile.Common.Viewmodels
                 view.NotifyUser(string.Empty, Words.UnableToConnect);
             else if (e is System.Net.WebException)
                 view.NotifyUser(string.Empty, Words.UnableToConnect);
-            else if (e is ServiceUnavailableException || e is ServiceNotAvailableException || e is WebServiceException && (e as WebServiceException).StatusCode == 503)
+            else if (e is ServiceUnavailableException || e is ServiceNotAvailableException || e is WebServiceException && (e as WebServiceException).StatusCode == (int)HttpStatusCode.ServiceUnavailable)
                 view.NotifyServerDownForMaintenance();
-            else if (e is UnauthorizedAccessException || e is WebServiceException && (e as WebServiceException).StatusCode == 401)
+            else if (e is UnauthorizedAccessException || e is WebServiceException && (e as WebServiceException).StatusCode == (int)HttpStatusCode.Unauthorized)
             {
                 // On a 401, the user is logged out before the no-access notice is shown.
                 if (driver != null)

@@ -179,7 +179,7 @@ namespace Velnotor.Mobile.Common.Android.Views
         {
             opened = open;
             // ValueAnimator needs API 11. Below that, the offset jumps with no animation.
-            if (animated && (int)Build.VERSION.SdkInt >= 11)
+            if (animated && Build.VERSION.SdkInt >= BuildVersionCodes.Honeycomb)
             {
                 if (animator != null)
                 {

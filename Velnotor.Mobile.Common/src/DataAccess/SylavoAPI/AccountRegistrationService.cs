@@ -3,6 +3,7 @@ using Velnotor.API.ServiceModel;
 using Velnotor.Mobile.Common.Exceptions;
 using ServiceStack;
 using System;
+using System.Net;
 using System.Net.Http;
 
 namespace Velnotor.Mobile.Common.DataAccess.SylavoAPI
@@ -57,7 +58,7 @@ namespace Velnotor.Mobile.Common.DataAccess.SylavoAPI
             {
                 // A 400 from the sign-up endpoint is reported as an invalid e-mail address; any
                 // other status is rethrown unchanged.
-                if (e.StatusCode == 400)
+                if (e.StatusCode == (int)HttpStatusCode.BadRequest)
                 {
                     throw new CredentialsInvalidException("Invalid e-mail address", e);
                 }
@@ -91,7 +92,7 @@ namespace Velnotor.Mobile.Common.DataAccess.SylavoAPI
             {
                 // Only 403 maps to a wrong code; other failures propagate as the original
                 // exception.
-                if (e.StatusCode == 403)
+                if (e.StatusCode == (int)HttpStatusCode.Forbidden)
                 {
                     throw new CredentialsInvalidException("Invalid e-mail address/token combination", e);
                 }

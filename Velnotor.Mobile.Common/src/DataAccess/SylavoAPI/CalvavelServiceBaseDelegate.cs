@@ -2,6 +2,7 @@ using Velnotor.API.Security.Client;
 using Velnotor.Mobile.Common.Exceptions;
 using ServiceStack;
 using System;
+using System.Net;
 
 namespace Velnotor.Mobile.Common.DataAccess.SylavoAPI
 {
@@ -21,7 +22,7 @@ namespace Velnotor.Mobile.Common.DataAccess.SylavoAPI
         public bool? HandleWebServiceException(WebServiceException e, Session session)
         {
 
-            if (e.StatusCode == 400)
+            if (e.StatusCode == (int)HttpStatusCode.BadRequest)
             {
                 throw new ExpiredTokenException(ExpiredTokenException.TokenKind.Refresh);
             }

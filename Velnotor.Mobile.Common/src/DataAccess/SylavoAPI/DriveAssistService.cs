@@ -4,6 +4,7 @@ using Velnotor.API.ServiceModel;
 using Velnotor.API.ServiceModel.DriveAssist;
 using ServiceStack;
 using System;
+using System.Net;
 
 namespace Velnotor.Mobile.Common.DataAccess.SylavoAPI
 {
@@ -50,7 +51,7 @@ namespace Velnotor.Mobile.Common.DataAccess.SylavoAPI
             catch (WebServiceException e)
             {
                 // A 404 is treated as no maintenance data and is not retried.
-                if (e.StatusCode == 404)
+                if (e.StatusCode == (int)HttpStatusCode.NotFound)
                 {
                     return null;
                 }
@@ -93,7 +94,7 @@ namespace Velnotor.Mobile.Common.DataAccess.SylavoAPI
             }
             catch (WebServiceException e)
             {
-                if (e.StatusCode == 500) // Catch SylavoAPI error: No dealer to return telephone number for.
+                if (e.StatusCode == (int)HttpStatusCode.InternalServerError) // Catch SylavoAPI error: No dealer to return telephone number for.
                 {
                     // Do not retry
                     return null;
@@ -101,7 +102,7 @@ namespace Velnotor.Mobile.Common.DataAccess.SylavoAPI
 
                 // A 404 returns null without setting the timestamp, so the next call asks the
                 // server again.
-                if (e.StatusCode == 404)
+                if (e.StatusCode == (int)HttpStatusCode.NotFound)
                 {
                     return null;
                 }
@@ -145,13 +146,13 @@ namespace Velnotor.Mobile.Common.DataAccess.SylavoAPI
             {
                 // A 500 returns null and leaves the cache timestamp alone, so the request is
                 // repeated on the next call.
-                if (e.StatusCode == 500) // Catch SylavoAPI error: No dealer to return telephone number for.
+                if (e.StatusCode == (int)HttpStatusCode.InternalServerError) // Catch SylavoAPI error: No dealer to return telephone number for.
                 {
                     // Do not retry
                     return null;
                 }
 
-                if (e.StatusCode == 404)
+                if (e.StatusCode == (int)HttpStatusCode.NotFound)
                 {
                     return null;
                 }
@@ -183,7 +184,7 @@ namespace Velnotor.Mobile.Common.DataAccess.SylavoAPI
             }
             catch (WebServiceException e)
             {
-                if (e.StatusCode == 404)
+                if (e.StatusCode == (int)HttpStatusCode.NotFound)
                 {
                     return null;
                 }

@@ -123,7 +123,7 @@ namespace Velnotor.Mobile.Common.DataAccess.SylavoAPI
             catch (WebServiceException e)
             {
                 // A 404 means no approval levels and returns an empty list.
-                if (e.StatusCode == 404)
+                if (e.StatusCode == (int)HttpStatusCode.NotFound)
                 {
                     return new List<ApprovalLevel>();
                 }
@@ -155,7 +155,7 @@ namespace Velnotor.Mobile.Common.DataAccess.SylavoAPI
             catch (WebServiceException e)
             {
                 // A 405 is treated as subscriptions not being available and gives an empty list.
-                if (e.StatusCode == 405) { return new List<Subscription>(); }
+                if (e.StatusCode == (int)HttpStatusCode.MethodNotAllowed) { return new List<Subscription>(); }
 
                 bool? sessionChanged = HandleWebServiceException(e, session);
 
@@ -218,7 +218,7 @@ namespace Velnotor.Mobile.Common.DataAccess.SylavoAPI
             }
             catch (WebServiceException e)
             {
-                if (e.StatusCode == 404) // no pinned location
+                if (e.StatusCode == (int)HttpStatusCode.NotFound) // no pinned location
                 {
                     return null;
                 }
@@ -334,7 +334,7 @@ namespace Velnotor.Mobile.Common.DataAccess.SylavoAPI
             }
             catch (WebServiceException e)
             {
-                if (e.StatusCode == 400)
+                if (e.StatusCode == (int)HttpStatusCode.BadRequest)
                 {
                     throw new CredentialsInvalidException("E-mail address or company name invalid", e);
                 }
@@ -372,11 +372,11 @@ namespace Velnotor.Mobile.Common.DataAccess.SylavoAPI
             {
                 // The 400 and 403 checks come before HandleWebServiceException. The delegate would
                 // otherwise turn a 400 into an expired refresh token.
-                if (e.StatusCode == 400)
+                if (e.StatusCode == (int)HttpStatusCode.BadRequest)
                 {
                     throw new ArgumentException("Password not acceptable", e);
                 }
-                if (e.StatusCode == 403)
+                if (e.StatusCode == (int)HttpStatusCode.Forbidden)
                 {
                     throw new CredentialsInvalidException("Password invalid", e);
                 }

@@ -1,3 +1,4 @@
+using System.Net;
 using Velnotor.API.Mobile.ServiceModel;
 using Velnotor.API.ServiceModel;
 using Velnotor.Mobile.Common.Exceptions;
@@ -63,7 +64,7 @@ namespace Velnotor.Mobile.Common.DataAccess.SylavoAPI
             {
                 // Logging out when no token exists counts as success, so this method can be called
                 // repeatedly.
-                if (e.StatusCode == 403) // Could not find ParkMobile token or license plate.
+                if (e.StatusCode == (int)HttpStatusCode.Forbidden) // Could not find ParkMobile token or license plate.
                 {
                     return;
                 }
@@ -99,7 +100,7 @@ namespace Velnotor.Mobile.Common.DataAccess.SylavoAPI
             }
             catch (WebServiceException e)
             {
-                if (e.StatusCode == 404) // ParkMobile token not found
+                if (e.StatusCode == (int)HttpStatusCode.NotFound) // ParkMobile token not found
                 {
                     return false;
                 }
@@ -128,11 +129,11 @@ namespace Velnotor.Mobile.Common.DataAccess.SylavoAPI
 			{
                 // A 403 from the parking endpoints means the parking token was revoked and is
                 // turned into its own exception.
-                if (e.StatusCode == 403)
+                if (e.StatusCode == (int)HttpStatusCode.Forbidden)
                 {
                     throw new ParkMobileTokenRevokedException();
                 }
-                else if (e.StatusCode == 404) // There is no active parking session
+                else if (e.StatusCode == (int)HttpStatusCode.NotFound) // There is no active parking session
                 {
 					// With no active session, an empty status object is returned instead of null,
 					// so callers get a value without an exception.
@@ -161,11 +162,11 @@ namespace Velnotor.Mobile.Common.DataAccess.SylavoAPI
 			}
 			catch (WebServiceException e)
 			{
-				if (e.StatusCode == 403)
+				if (e.StatusCode == (int)HttpStatusCode.Forbidden)
 				{
 					throw new ParkMobileTokenRevokedException();
 				}
-				else if (e.StatusCode == 404) // There is no latest parking session?
+				else if (e.StatusCode == (int)HttpStatusCode.NotFound) // There is no latest parking session?
 				{
 					return new ParkingStatus(new Velnotor.API.ServiceModel.ParkingStatus() { });
 				}
@@ -201,7 +202,7 @@ namespace Velnotor.Mobile.Common.DataAccess.SylavoAPI
             }
             catch (WebServiceException e)
             {
-                if (e.StatusCode == 403)
+                if (e.StatusCode == (int)HttpStatusCode.Forbidden)
                 {
                     throw new ParkMobileTokenRevokedException();
                 }
@@ -231,7 +232,7 @@ namespace Velnotor.Mobile.Common.DataAccess.SylavoAPI
             }
             catch (WebServiceException e)
             {
-                if (e.StatusCode == 403)
+                if (e.StatusCode == (int)HttpStatusCode.Forbidden)
                 {
                     throw new ParkMobileTokenRevokedException();
                 }
@@ -267,11 +268,11 @@ namespace Velnotor.Mobile.Common.DataAccess.SylavoAPI
             }
             catch (WebServiceException e)
             {
-                if (e.StatusCode == 403)
+                if (e.StatusCode == (int)HttpStatusCode.Forbidden)
                 {
                     throw new ParkMobileTokenRevokedException();
                 }
-                else if (e.StatusCode == 404)
+                else if (e.StatusCode == (int)HttpStatusCode.NotFound)
                 {
                     return new List<ParkingZone>();
                 }
@@ -303,11 +304,11 @@ namespace Velnotor.Mobile.Common.DataAccess.SylavoAPI
             }
             catch (WebServiceException e)
             {
-                if (e.StatusCode == 403)
+                if (e.StatusCode == (int)HttpStatusCode.Forbidden)
                 {
                     throw new ParkMobileTokenRevokedException();
                 }
-                else if (e.StatusCode == 404)
+                else if (e.StatusCode == (int)HttpStatusCode.NotFound)
                 {
                     return null;
                 }
@@ -337,11 +338,11 @@ namespace Velnotor.Mobile.Common.DataAccess.SylavoAPI
             }
             catch (WebServiceException e)
             {
-                if (e.StatusCode == 403)
+                if (e.StatusCode == (int)HttpStatusCode.Forbidden)
                 {
                     throw new ParkMobileTokenRevokedException();
                 }
-                else if (e.StatusCode == 404)
+                else if (e.StatusCode == (int)HttpStatusCode.NotFound)
                 {
                     return new List<ExceptionZone>();
                 }
@@ -371,7 +372,7 @@ namespace Velnotor.Mobile.Common.DataAccess.SylavoAPI
             }
             catch (WebServiceException e)
             {
-                if (e.StatusCode == 403)
+                if (e.StatusCode == (int)HttpStatusCode.Forbidden)
                 {
                     throw new ParkMobileTokenRevokedException();
                 }
@@ -401,7 +402,7 @@ namespace Velnotor.Mobile.Common.DataAccess.SylavoAPI
             }
             catch (WebServiceException e)
             {
-                if (e.StatusCode == 403)
+                if (e.StatusCode == (int)HttpStatusCode.Forbidden)
                 {
                     throw new ParkMobileTokenRevokedException();
                 }
@@ -435,15 +436,15 @@ namespace Velnotor.Mobile.Common.DataAccess.SylavoAPI
             }
             catch (WebServiceException e)
             {
-                if (e.StatusCode == 403)
+                if (e.StatusCode == (int)HttpStatusCode.Forbidden)
                 {
                     throw new ParkMobileTokenRevokedException();
                 }
-                else if (e.StatusCode == 404)
+                else if (e.StatusCode == (int)HttpStatusCode.NotFound)
                 {
                     return false;
                 }
-                else if (e.StatusCode == 400)
+                else if (e.StatusCode == (int)HttpStatusCode.BadRequest)
                 {
                     return false;
                 }
@@ -471,7 +472,7 @@ namespace Velnotor.Mobile.Common.DataAccess.SylavoAPI
             }
             catch (WebServiceException e)
             {
-                if (e.StatusCode == 403)
+                if (e.StatusCode == (int)HttpStatusCode.Forbidden)
                 {
                     throw new ParkMobileTokenRevokedException();
                 }
@@ -498,11 +499,11 @@ namespace Velnotor.Mobile.Common.DataAccess.SylavoAPI
             }
             catch (WebServiceException e)
             {
-                if (e.StatusCode == 403)
+                if (e.StatusCode == (int)HttpStatusCode.Forbidden)
                 {
                     throw new ParkMobileTokenRevokedException();
                 }
-                else if (e.StatusCode == 404) 
+                else if (e.StatusCode == (int)HttpStatusCode.NotFound) 
                 {
                     // A missing settings record yields default settings instead of null or an
                     // exception.

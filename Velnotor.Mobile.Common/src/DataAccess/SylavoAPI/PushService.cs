@@ -116,9 +116,9 @@ namespace Velnotor.Mobile.Common.DataAccess.SylavoAPI
                 // A raw 401 is turned into a WebServiceException so it goes through the same
                 // session refresh as the catch below. Any other WebException is rethrown to
                 // the caller.
-                if (ex.Status == WebExceptionStatus.ProtocolError && (int)((HttpWebResponse)ex.Response).StatusCode == 401)
+                if (ex.Status == WebExceptionStatus.ProtocolError && ((HttpWebResponse)ex.Response).StatusCode == HttpStatusCode.Unauthorized)
                 {
-                    WebServiceException unauthorizedException = new WebServiceException() { StatusCode = 401 };
+                    WebServiceException unauthorizedException = new WebServiceException() { StatusCode = (int)HttpStatusCode.Unauthorized };
                     // Retries once with retry set to false; a second failure is thrown.
                     if (HandleWebServiceException(unauthorizedException, session) && retry)
                     {
@@ -171,7 +171,7 @@ namespace Velnotor.Mobile.Common.DataAccess.SylavoAPI
             {
                 // A 404 is read as having no subscriptions. It returns an empty list and leaves
                 // lastKnownSubscriptions as it was.
-                if (ex.StatusCode == 404)
+                if (ex.StatusCode == (int)HttpStatusCode.NotFound)
                 {
                     return new List<PNSPushNotification>();
                 }
@@ -237,7 +237,7 @@ namespace Velnotor.Mobile.Common.DataAccess.SylavoAPI
 				// A 404 means the previous token is unknown to the backend, so the new token is
 				// inserted instead. retry is false, so that insert does not refresh the session
 				// again.
-				if (ex.StatusCode == 404)
+				if (ex.StatusCode == (int)HttpStatusCode.NotFound)
 				{
 					CommonLogger.Log("UpdateToken returned NotFound; attempting Insert...");
 					InsertToken(newDeviceToken, deviceType, session, useSandBox, false);

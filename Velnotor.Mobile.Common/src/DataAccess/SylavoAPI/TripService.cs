@@ -1,4 +1,5 @@
 using System;
+using System.Net;
 using System.Collections.Generic;
 using System.Linq;
 using Velnotor.API.Mobile.ServiceModel;
@@ -38,7 +39,7 @@ namespace Velnotor.Mobile.Common.DataAccess.SylavoAPI
             {
                 // A missing trip is an expected outcome, not an error, so it is returned as null
                 // without re-authentication.
-                if (ex.StatusCode == 404)
+                if (ex.StatusCode == (int)HttpStatusCode.NotFound)
                 {
                     return null;
                 }
@@ -76,7 +77,7 @@ namespace Velnotor.Mobile.Common.DataAccess.SylavoAPI
             }
             catch (WebServiceException ex)
             {
-                if (ex.StatusCode == 404)
+                if (ex.StatusCode == (int)HttpStatusCode.NotFound)
                 {
                     return new List<Trip>();
                 }
@@ -110,15 +111,15 @@ namespace Velnotor.Mobile.Common.DataAccess.SylavoAPI
                     // 409 and 412 both mean the local copy is stale; they become
                     // ResourceOutOfDateException and are never retried, because resending the same
                     // update would conflict again.
-                    case 409:
+                    case (int)HttpStatusCode.Conflict:
                         throw new ResourceOutOfDateException($"Trip {update.Id} was updated on the server by someone else", ex);
 
-                    case 412:
+                    case (int)HttpStatusCode.PreconditionFailed:
                         throw new ResourceOutOfDateException($"A precondition failed while updating {update.Id}", ex);
 
                     // A 500 is surfaced as a connection problem without attempting
                     // re-authentication or a retry.
-                    case 500:
+                    case (int)HttpStatusCode.InternalServerError:
                         throw new ServerConnectionException("There was an error with the VelnoTor server.", ex);
 
                     default:
@@ -154,7 +155,7 @@ namespace Velnotor.Mobile.Common.DataAccess.SylavoAPI
             }
             catch (WebServiceException ex)
             {
-                if (ex.StatusCode == 404)
+                if (ex.StatusCode == (int)HttpStatusCode.NotFound)
                 {
                     return new List<Summary>();
                 }
@@ -188,11 +189,11 @@ namespace Velnotor.Mobile.Common.DataAccess.SylavoAPI
                 // Picks the year-to-date calendar-year entry with trip type 1; null when the
                 // response, or no matching entry, is absent. A null Result inside a non-null
                 // response is not guarded here.
-                return response?.Result.Where(s => s.TimeRange == TimeRange.YtdCalendarYear).Where(s => s.TripTypeId == 1).FirstOrDefault()?.Distance;
+                return response?.Result.Where(s => s.TimeRange == TimeRange.YtdCalendarYear).Where(s => s.TripTypeId == Models.TripType.PRIVATE).FirstOrDefault()?.Distance;
             }
             catch (WebServiceException ex)
             {
-                if (ex.StatusCode == 404)
+                if (ex.StatusCode == (int)HttpStatusCode.NotFound)
                 {
                     return null;
                 }
@@ -237,12 +238,12 @@ namespace Velnotor.Mobile.Common.DataAccess.SylavoAPI
             {
                 // 412 is treated as driving style being switched off for this user and yields
                 // null, which is distinct from the 404 case below.
-                if (ex.StatusCode == 412)
+                if (ex.StatusCode == (int)HttpStatusCode.PreconditionFailed)
                 {
                     // Driving style is not enabled for user
                     return null;
                 }
-                else if (ex.StatusCode == 404)
+                else if (ex.StatusCode == (int)HttpStatusCode.NotFound)
                 {
                     // 404 yields an object with every score set to -1 instead of null, so callers
                     // can tell "no scored trips in range" apart from "feature disabled".
@@ -319,7 +320,7 @@ namespace Velnotor.Mobile.Common.DataAccess.SylavoAPI
             }
             catch (WebServiceException ex)
             {
-                if (ex.StatusCode == 404)
+                if (ex.StatusCode == (int)HttpStatusCode.NotFound)
                 {
                     return new List<Trend>();
                 }

@@ -3,6 +3,7 @@ using Velnotor.Mobile.Common.Exceptions;
 using Velnotor.Mobile.Common.Models;
 using ServiceStack;
 using System;
+using System.Net;
 using System.Net.Http;
 
 namespace Velnotor.Mobile.Common.DataAccess.SylavoAPI
@@ -55,7 +56,7 @@ namespace Velnotor.Mobile.Common.DataAccess.SylavoAPI
                 {
                     // Any status other than 200 (for example 201) marks the vehicle as not yet
                     // attached to this account.
-                    vehicleAlreadyAttached = (int)response.StatusCode == 200;
+                    vehicleAlreadyAttached = response.StatusCode == HttpStatusCode.OK;
                 };
 
                 VerifyVehicleAttachedRequest request = new VerifyVehicleAttachedRequest
@@ -81,7 +82,7 @@ namespace Velnotor.Mobile.Common.DataAccess.SylavoAPI
                 Console.WriteLine(e.ToString());
                 // 404 means the code and mileage do not match; it is checked before the retry
                 // handler so it is never retried.
-                if (e.StatusCode == 404)
+                if (e.StatusCode == (int)HttpStatusCode.NotFound)
                 {
                     throw new CredentialsInvalidException("Invalid qr-code/mileage combination", e);
                 }

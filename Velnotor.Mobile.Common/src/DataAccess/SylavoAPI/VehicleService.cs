@@ -1,3 +1,4 @@
+using System.Net;
 using Velnotor.Mobile.Common.Exceptions;
 using Velnotor.API.ServiceModel;
 using System.Collections.Generic;
@@ -44,7 +45,7 @@ namespace Velnotor.Mobile.Common.DataAccess.SylavoAPI
             }
             catch (WebServiceException ex)
             {
-                if (ex.StatusCode == 404)
+                if (ex.StatusCode == (int)HttpStatusCode.NotFound)
                     return new List<Vehicle>();
                 if (HandleWebServiceException(ex, session) && retry)
                     return GetVehicles(session, false);
@@ -64,7 +65,7 @@ namespace Velnotor.Mobile.Common.DataAccess.SylavoAPI
             {
                 // A 500 becomes ServerConnectionException before the retry logic runs, so a server
                 // error is never retried. BaseViewModel then shows it as "unable to connect".
-                if (ex.StatusCode == 500)
+                if (ex.StatusCode == (int)HttpStatusCode.InternalServerError)
                     throw new ServerConnectionException("There was an error with the server.", ex);
                 if (HandleWebServiceException(ex, session) && retry)
                 {
@@ -94,7 +95,7 @@ namespace Velnotor.Mobile.Common.DataAccess.SylavoAPI
             }
             catch (WebServiceException ex)
             {
-                if (ex.StatusCode == 404)
+                if (ex.StatusCode == (int)HttpStatusCode.NotFound)
                     return new List<WarningSignalDefinition>();
                 if (HandleWebServiceException(ex, session) && retry)
                     return GetSignalDefinitions(session, vehicleId, false);
@@ -115,7 +116,7 @@ namespace Velnotor.Mobile.Common.DataAccess.SylavoAPI
             }
             catch (WebServiceException ex)
             {
-                if (ex.StatusCode == 404)
+                if (ex.StatusCode == (int)HttpStatusCode.NotFound)
                     return new List<WarningSignal>();
                 if (HandleWebServiceException(ex, session) && retry)
                     return GetSignalValues(session, vehicleId, false);
@@ -144,7 +145,7 @@ namespace Velnotor.Mobile.Common.DataAccess.SylavoAPI
             }
             catch (WebServiceException ex)
             {
-                if (ex.StatusCode == 404)
+                if (ex.StatusCode == (int)HttpStatusCode.NotFound)
                     return null;
                 if (HandleWebServiceException(ex, session) && retry)
                     return GetFuelRemainder(session, vehicleId, false);
@@ -192,7 +193,7 @@ namespace Velnotor.Mobile.Common.DataAccess.SylavoAPI
             }
             catch (WebServiceException ex)
             {
-                if (ex.StatusCode == 404)
+                if (ex.StatusCode == (int)HttpStatusCode.NotFound)
                     return new List<VehicleData>();
                 if (HandleWebServiceException(ex, session) && retry)
                     return GetLatestMeasurementData(session, vehicleId, false);
@@ -225,9 +226,9 @@ namespace Velnotor.Mobile.Common.DataAccess.SylavoAPI
                 // Status codes are mapped to marker objects instead of errors: 405 gives a Dealer
                 // with SetByUser set, and 404 gives one with Default set. Callers have to check
                 // these flags, because the fields of the dealer are otherwise empty.
-                if (ex.StatusCode == 405)
+                if (ex.StatusCode == (int)HttpStatusCode.MethodNotAllowed)
                     return new Dealer {SetByUser = true};
-                if (ex.StatusCode == 404)
+                if (ex.StatusCode == (int)HttpStatusCode.NotFound)
                     return new Dealer {Default = true};
                 if (HandleWebServiceException(ex, session) && retry)
                     return GetDealer(session, vehicleId, false);
@@ -248,7 +249,7 @@ namespace Velnotor.Mobile.Common.DataAccess.SylavoAPI
             }
             catch (WebServiceException ex)
             {
-                if (ex.StatusCode == 404)
+                if (ex.StatusCode == (int)HttpStatusCode.NotFound)
                     return new List<Dealer>();
                 if (HandleWebServiceException(ex, session) && retry)
                     return GetDealers(session, false);
@@ -311,7 +312,7 @@ namespace Velnotor.Mobile.Common.DataAccess.SylavoAPI
             }
             catch (WebServiceException ex)
             {
-                if (ex.StatusCode == 404)
+                if (ex.StatusCode == (int)HttpStatusCode.NotFound)
                     return null;
                 if (HandleWebServiceException(ex, session) && retry)
                     return GetSupportInfo(session, vehicleId, false);

@@ -165,7 +165,7 @@ namespace Velnotor.Mobile.TripLogic.AndroidUI.Activities
             // choose it. SetSelection works by position in the enum's value order.
             viewmodel.ChangeServerEnvironment(ServerSettings.Environment.Prod.ToString());
             environmentSpinner.Visibility = Android.Views.ViewStates.Gone;
-            environmentSpinner.SetSelection(2);
+            environmentSpinner.SetSelection((int)ServerSettings.Environment.Prod);
         }
 
         private void BtnForgotPasswordClicked()

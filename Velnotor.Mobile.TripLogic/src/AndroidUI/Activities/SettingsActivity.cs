@@ -247,7 +247,7 @@ namespace Velnotor.Mobile.TripLogic.AndroidUI.Activities
             // switching from km.
             if (sgmDistanceUnit.SelectedSegment != sgmDistanceUnitSelectedSegment)
             {
-                if (sgmDistanceUnit.SelectedSegment == 1)
+                if (sgmDistanceUnit.SelectedSegment == (int)DistanceUnitType.Miles)
                 {
                     txtPrivateKmLimit.Text = UnitConverter.ConvertFromKm(txtPrivateKmLimit.Decimal, true).ToString("0");
                 }

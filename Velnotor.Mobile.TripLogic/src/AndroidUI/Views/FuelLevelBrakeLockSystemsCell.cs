@@ -174,11 +174,11 @@ namespace Velnotor.Mobile.TripLogic.AndroidUI.Views
 			brakeLockSystemsContainer.SetHidden(brakeLockSystemsContainerHidden);
 
 
-			// A width of 0 with a weight lets the parent divide space by weight; -1 is MatchParent
+			// A width of 0 with a weight lets the parent divide space by weight, at the parent's
 			// height.
-			brakeContainer.LayoutParameters = new TableRow.LayoutParams(0, -1, brakeContainerWeight);
-			lockedContainer.LayoutParameters = new TableRow.LayoutParams(0, -1, lockedContainerWeight);
-			systemsContainer.LayoutParameters = new TableRow.LayoutParams(0, -1, systemsContainerWeight);
+			brakeContainer.LayoutParameters = new TableRow.LayoutParams(0, ViewGroup.LayoutParams.MatchParent, brakeContainerWeight);
+			lockedContainer.LayoutParameters = new TableRow.LayoutParams(0, ViewGroup.LayoutParams.MatchParent, lockedContainerWeight);
+			systemsContainer.LayoutParameters = new TableRow.LayoutParams(0, ViewGroup.LayoutParams.MatchParent, systemsContainerWeight);
 			UpdateColorScheme();
 		}
 

@@ -75,7 +75,7 @@ namespace Velnotor.Mobile.TripLogic.AndroidUI.Views
                 this.textViews[n].LayoutParameters = param;
                 // This starts every box with the dark colour, matching the default dark scheme
                 // fields above.
-                this.textViews[n].SetBackgroundColor(Color.Rgb(14, 13, 14));
+                this.textViews[n].SetBackgroundColor(backgroundColorDark);
                 this.AddView(this.textViews[n]);
             }
         }

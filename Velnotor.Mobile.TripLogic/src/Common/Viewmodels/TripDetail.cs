@@ -150,9 +150,9 @@ namespace Velnotor.Mobile.TripLogic.Common.Viewmodels
 		public void UpdatePreview()
 		{
 			// Detour Distance
-			if (View.TripType.Id == 1 && View.DetourDistance != 0)
+			if (View.TripType.Id == TripType.PRIVATE && View.DetourDistance != 0)
 				View.DetourDistance = 0;
-			View.SetEditDetourDistanceEnabled(View.TripType.Id != 1 && IsTripEditable);
+			View.SetEditDetourDistanceEnabled(View.TripType.Id != TripType.PRIVATE && IsTripEditable);
 
 			// Approval and other stuff
 			bool tripTypeChanged = !originalTrip.TripType.Equals(View.TripType);

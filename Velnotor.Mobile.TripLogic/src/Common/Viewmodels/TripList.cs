@@ -167,7 +167,7 @@ namespace Velnotor.Mobile.TripLogic.Common.Viewmodels
         {
             // Strict logbook rules forbid bulk-switching trips to the type with Id 3, so the whole
             // batch is refused and the selection cleared before any trip is touched.
-            if (IsStrictLogbookUpdateRulesEnabled() && selectedTripType != null && selectedTripType.Id == 3)
+            if (IsStrictLogbookUpdateRulesEnabled() && selectedTripType != null && selectedTripType.Id == TripType.BUSINESS)
             {
                 View.NotifyUser(string.Empty, Words.ErrorEditTripModeToBusiness);
                 CancelAndEraseSelection();
