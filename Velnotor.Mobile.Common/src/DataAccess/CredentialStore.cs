@@ -47,14 +47,14 @@ namespace Velnotor.Mobile.Common.DataAccess
         }
 
         /// <summary>
-        /// This method is async void, so callers cannot await it. A wrapped exception thrown after
-        /// the await reaches the synchronization context, not the caller.
+        /// This blocks the calling thread until secure storage answers, and a failure reaches the
+        /// caller wrapped.
         /// </summary>
-        public async void SaveRefreshToken(string token)
+        public void SaveRefreshToken(string token)
         {
             try
             {
-                await SecureStorage.SetAsync(tokenKey, token);
+                SecureStorage.SetAsync(tokenKey, token).Wait();
             }
             catch (Exception e)
             {

@@ -31,6 +31,9 @@ namespace Stubs.Android
         /// <summary>Xamarin.Essentials.SecureStorage: values by key.</summary>
         public readonly Dictionary<string, string> SecureValues = new Dictionary<string, string>();
 
+        /// <summary>Set by a test: the keystore is unavailable, so secure storage fails to store.</summary>
+        public bool SecureStorageUnavailable;
+
         /// <summary>The dialogs showing now, oldest first.</summary>
         public readonly List<Dialog> Dialogs = new List<Dialog>();
 

@@ -17,6 +17,8 @@ namespace Xamarin.Essentials
 
         public static Task SetAsync(string key, string value)
         {
+            if (Stubs.Android.HostHooks.Current.SecureStorageUnavailable)
+                return Task.FromException(new System.InvalidOperationException("The keystore is unavailable."));
             lock (values)
                 values[key] = value;
             return Task.CompletedTask;

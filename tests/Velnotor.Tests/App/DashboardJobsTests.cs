@@ -211,6 +211,21 @@ namespace Velnotor.Tests.App
             Assert.False(store.EncryptedCredentialsAvailable);
         }
 
+        [Fact]
+        public void ASignInWhoseRefreshTokenCannotBeStoredShowsAnErrorAndStaysOnSignIn()
+        {
+            using var app = new AppServer();
+            SignedInCar(app.Server);
+            using var device = AppTest.Install();
+            device.SecureStorageUnavailable = true;
+
+            AppTest.SignIn(device);
+
+            var screen = device.Screen();
+            Assert.StartsWith("Activity EnterCredentialsActivity", screen);
+            Assert.Contains("Toast \"An error occurred. Please try again later.\"", screen);
+        }
+
         static Device DemoDashboard()
         {
             var device = AppTest.Install();
